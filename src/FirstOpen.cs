@@ -106,7 +106,7 @@ public class FirstOpen : MonoBehaviour {
 
 	public void ControlChange(int index)
 	{
-		
+		PlayerPrefs.SetInt ("ControlIndex", index);
 	}
 	public void CloseFirstOpen()
 	{

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class AltyazilarZemin : MonoBehaviour {
+	public GameObject BilgisayarNotu;
+
+	public void BilgisayarNotuAc()
+	{
+		BilgisayarNotu.SetActive (true);
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class LoadingScript : MonoBehaviour {
+	public void LevelİndexSelect(int index)
+	{
+		Application.LoadLevel (index);
+	}
+}

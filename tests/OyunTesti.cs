@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts on a reset engine and ends with no exception thrown by a script.</summary>
+public abstract class OyunTesti : IDisposable {
+	protected OyunTesti() { Host.Reset(); }
+
+	public void Dispose() { Assert.DoesNotContain(Host.Log, satir => satir.StartsWith("Exception")); }
+
+	protected static T Yeni<T>(string ad, GameObject ebeveyn = null, bool aktif = true) where T : Component { return Sahneler.Yeni<T>(ad, ebeveyn, aktif); }
+	protected static GameObject Obje(string ad, GameObject ebeveyn = null, bool aktif = true) { return Sahneler.Obje(ad, ebeveyn, aktif); }
+	protected static string Yazi(string ad) { return GameObject.Find(ad).GetComponent<Text>().text; }
+
+	protected static AudioSource Ses(Component c, float uzunluk = 1) {
+		AudioSource ses = c.gameObject.AddComponent<AudioSource>();
+		ses.clip = new AudioClip { length = uzunluk };
+		return ses;
+	}
+
+	protected static FirstOpen MenuAc() {
+		Sahneler.Kaydet();
+		Application.LoadLevel(0);
+		Host.Frame();
+		Host.Frame();
+		return GameObject.Find("FirstOpen").GetComponent<FirstOpen>();
+	}
+}
