@@ -43,8 +43,8 @@ public static class Sahneler {
 	{
 		FirstOpen ilkAcilis = Yeni<FirstOpen> ("FirstOpen");
 		ilkAcilis.MainCamera = Yeni<Camera> ("Main Camera").gameObject;
-		ilkAcilis.LoadingScreen = Yeni<LoadingScript> ("SplashScreen 1", null, false).gameObject;
-		ilkAcilis.BackGroundVideoCanvas = Obje ("BackGroundVideoCanvas", null, false);
+		ilkAcilis.LoadingScreen = Yeni<LoadingScript> ("SplashScreen 1").gameObject;
+		ilkAcilis.BackGroundVideoCanvas = Obje ("BackGroundVideoCanvas");
 		GameObject kanvas = Obje ("MainCanvas");
 		ilkAcilis.MainCanvas = new GameObject[] { kanvas };
 		ilkAcilis.FirstOpenPanel = Obje ("FirstOpenPanel", null, false);
@@ -53,7 +53,9 @@ public static class Sahneler {
 			Yeni<Text> (ad, ilkAcilis.FirstOpenPanel);
 		ilkAcilis.KaliteArkaPlanlar = Objeler ("IlkKaliteArkaPlan", 3, ilkAcilis.FirstOpenPanel);
 
-		kanvas.AddComponent<MenuManager> ();
+		Menu anaMenu = Yeni<Menu> ("MainMenu", kanvas);
+		anaMenu.gameObject.AddComponent<Animator> ().SetBool ("IsOpen", true);
+		kanvas.AddComponent<MenuManager> ().CurrentMenu = anaMenu;
 		Yeni<Menu> ("NewGameMenu", kanvas).gameObject.AddComponent<Animator> ();
 		SettingPrefs ayarlar = kanvas.AddComponent<SettingPrefs> ();
 		ayarlar.text1 = Yeni<Text> ("StoryReturnText", kanvas);
@@ -94,10 +96,8 @@ public static class Sahneler {
 		KacisBolumleriItemGecme cikis = Yeni<KacisBolumleriItemGecme> ("Cikis");
 		cikis.transform.position = new Vector3 (0, 1, 10);
 		cikis.gameObject.AddComponent<BoxCollider> ();
-		cikis.HataMesajiString = "";
 		cikis.GerekliObjeSayisi = 1;
 		cikis.LevelSelectButtonIndex = 2;
 		cikis.SplashScreen = Obje ("SplashScreen", null, false);
-		cikis.Kapatilacaklar = new GameObject[0];
 	}
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Walks its object from waypoint to waypoint, in a loop, while patrolling is on.
 /// </summary>
 public class Patrol : MonoBehaviour {
-	public Transform[] points = new Transform[0];
+	public Transform[] points;
 	public float speed = 2f;
 	bool patrolling = true;
 	int destPoint;

@@ -107,7 +107,13 @@ namespace UnityEngine
 			c.gameObject = this;
 			c.name = name;
 			components.Add(c);
-			if (c is MonoBehaviour m) Host.Register(m);
+			if (c is MonoBehaviour m) {
+				// As a scene's serialized fields: strings are empty and arrays have no elements, never null.
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+					if (f.GetValue(c) == null && (f.FieldType == typeof(string) || f.FieldType.IsArray))
+						f.SetValue(c, f.FieldType.IsArray ? Array.CreateInstance(f.FieldType.GetElementType(), 0) : "");
+				Host.Register(m);
+			}
 			return c;
 		}
 

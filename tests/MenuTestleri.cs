@@ -51,6 +51,186 @@ public class MenuTestleri : OyunTesti {
 		Assert.Equal(yeniKacis, PlayerPrefs.GetInt("KacisCurrentLevel"));
 	}
 
+	static SettingPrefs AnaMenuAc(int kalp) {
+		PlayerPrefs.SetInt("FirstOpen", 1);
+		PlayerPrefs.SetFloat("ControlSensivity", 35);
+		PlayerPrefs.SetInt("TotalHeart", kalp);
+		MenuAc();
+		Host.Frame();
+		return GameObject.Find("MainCanvas").GetComponent<SettingPrefs>();
+	}
+
+	[Fact]
+	public void J2_AnaMenuKayitliIlerlemeyleKilitAcarVeCevirir() {
+		PlayerPrefs.SetInt("KabusCurrentLevel", 3);
+		PlayerPrefs.SetInt("QualityLevelIndex", 4);
+		SettingPrefs menu = AnaMenuAc(3);
+		for (int i = 0; i < 30; i++) {
+			bool acik = i < 13 || i == 20;
+			Assert.Equal(acik, menu.Butonlar[i].interactable);
+			Assert.Equal(!acik, menu.Kilitler[i].activeSelf);
+		}
+		Assert.Equal(4, QualitySettings.GetQualityLevel());
+		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(menu.KaliteArkaPlanlar, o => o.activeSelf));
+		Assert.Equal("3x", menu.TotalHeartText.text);
+		PlayerPrefs.DeleteAll();
+		menu.SetHeart();
+		Assert.Equal("1x", menu.TotalHeartText.text);
+		Assert.Equal("Main Menu", menu.GeneralHeaders[0].text);
+		Assert.Equal("Coming soon", menu.GeneralHeaders[35].text);
+		Assert.Equal("Level 30", menu.LevelHeaders[29].text);
+		Assert.Equal("OK", menu.ThankPanelOkayText.text);
+
+		menu.ChangeLanguage("TR");
+		Assert.Equal("Ana Menü", menu.GeneralHeaders[0].text);
+		Assert.Equal("Bölüm 1", menu.LevelHeaders[0].text);
+		Assert.Equal("Geri", menu.text1.text);
+		Assert.Equal("Geri", menu.text2.text);
+		menu.OpenThanksPanel();
+		Assert.True(menu.ThanksPanel.activeSelf);
+		menu.CloseThankPanel();
+		Assert.False(menu.ThanksPanel.activeSelf);
+		menu.GraphicSettings(3);
+		Assert.Equal(3, PlayerPrefs.GetInt("QualityLevelIndex"));
+		Assert.True(menu.KaliteArkaPlanlar[1].activeSelf);
+	}
+
+	[Fact]
+	public void J3_YeniOyunKayitYoksaBolum1iYukler() {
+		AnaMenuAc(1).NewGameButtonBehavior();
+		Host.Frame();
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal("Level1", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void J3_YeniOyunKayitVarsaOnayMenusunuAcar() {
+		PlayerPrefs.SetInt("IsThereSave", 1);
+		AnaMenuAc(1).NewGameButtonBehavior();
+		Assert.True(GameObject.Find("NewGameMenu").GetComponent<Animator>().GetBool("IsOpen"));
+		Assert.False(GameObject.Find("MainMenu").GetComponent<Animator>().GetBool("IsOpen"));
+		Host.Frame();
+		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void J4_OdulluVideoKalpEklerTesekkurPaneliniAcar() {
+		SettingPrefs menu = AnaMenuAc(1);
+		PlayerPrefs.DeleteAll();
+		GameObject.Find("Reklamlar").GetComponent<TumReklamlarınKombini>().ShowMainMenuRewardedVideo();
+		Assert.Equal(2, PlayerPrefs.GetInt("TotalHeart"));
+		Assert.Equal("2x", menu.TotalHeartText.text);
+		Assert.True(menu.ThanksPanel.activeSelf);
+
+		Yeni<TumReklamlarınKombini>("MenusuzReklam").ShowMainMenuRewardedVideo();
+		Assert.Equal(2, PlayerPrefs.GetInt("TotalHeart"));
+	}
+
+	[Fact]
+	public void J5_YuklemeEkraniBekleyipCubuguDoldururVeSonrakiBolumuYukler() {
+		Yeni<Text>("ObjeToplamUI");
+		Obje("SettingsButton");
+		Yeni<Text>("LoadingText");
+		MiniLoading yukleme = Yeni<MiniLoading>("Loading");
+		yukleme.loadingBar = Yeni<Image>("Bar");
+		yukleme.percent = Yeni<Text>("Percent");
+		yukleme.NextLevelIndex = 2;
+		yukleme.CallAds = Yeni<TumReklamlarınKombini>("Reklamlar");
+		Time.timeScale = 0;
+		Host.Frame(0.1f);
+		Assert.Null(GameObject.Find("ObjeToplamUI"));
+		Assert.Null(GameObject.Find("SettingsButton"));
+		Assert.Equal("Loading", Yazi("LoadingText"));
+		Assert.Equal(1, Time.timeScale);
+		Host.Run(1.3f, 0.1f);
+		Assert.Equal(0, yukleme.loadingBar.fillAmount);
+		Assert.Equal(0, Application.loadedLevel);
+		Host.Run(0.4f, 0.1f);
+		Assert.Equal(1, yukleme.loadingBar.fillAmount);
+		Assert.Equal("100", yukleme.percent.text);
+		Assert.Equal(2, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void J6_SahneYuklemeVeYenidenBaslatma() {
+		Sahneler.Kaydet();
+		Yeni<SceneManager>("Sahne").SceneLoad("Level1");
+		Host.Frame();
+		Assert.Equal(1, Application.loadedLevel);
+		Host.Frame();
+		GameObject anahtar = GameObject.Find("Anahtar");
+		anahtar.GetComponent<ToplanabilenNesnelerBabasız>().Check = true;
+		Yeni<RestartMap>("Restart").Restart();
+		Host.Frame();
+		Assert.Equal("Level1", Application.loadedLevelName);
+		Assert.False(anahtar);
+		Assert.False(GameObject.Find("Anahtar").GetComponent<ToplanabilenNesnelerBabasız>().Check);
+	}
+
+	[Fact]
+	public void J7_DuraklatmaZamaniVeSesiKesipGeriVerir() {
+		Time.timeScale = 0.3f;
+		AudioListener.volume = 0.2f;
+		InGameMenu menu = Yeni<InGameMenu>("InGameMenu");
+		Host.Frame();
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(1, AudioListener.volume);
+		Time.timeScale = 0.5f;
+		menu.OnMenuStatusChange();
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(0, AudioListener.volume);
+		menu.OnMenuStatusChange();
+		Assert.Equal(0.5f, Time.timeScale);
+		Assert.Equal(1, AudioListener.volume);
+	}
+
+	[Fact]
+	public void J8_KaliteButonlari() {
+		SetQuality kalite = Yeni<SetQuality>("Kalite");
+		kalite.SetMedium();
+		Assert.Equal(3, QualitySettings.GetQualityLevel());
+		kalite.SetHigh();
+		Assert.Equal(5, QualitySettings.GetQualityLevel());
+		kalite.SetLow();
+		Assert.Equal(0, QualitySettings.GetQualityLevel());
+	}
+
+	[Fact]
+	public void J9_SosyalPanelAcilipKapanir() {
+		SocialMenu sosyal = Yeni<SocialMenu>("Sosyal");
+		sosyal.anim = sosyal.gameObject.AddComponent<Animator>();
+		sosyal.ChangeStatus();
+		Assert.True(sosyal.anim.GetBool("IsOpen"));
+		sosyal.ChangeStatus();
+		Assert.False(sosyal.anim.GetBool("IsOpen"));
+	}
+
+	[Fact]
+	public void J10_BitisVideosundanSonraMenuCevrilmisAcilir() {
+		Application.LoadLevel(10);
+		Host.Frame();
+		TasvirScript tasvir = Yeni<TasvirScript>("Tasvir");
+		tasvir.Canvas = Obje("Canvas", null, false);
+		Yeni<Text>("BackToMainMenuButtonText", tasvir.Canvas);
+		Yeni<Text>("ReplayButtonText", tasvir.Canvas);
+		tasvir.Video = Obje("Video");
+		Host.Run(66, 1);
+		Assert.Equal(10, PlayerPrefs.GetInt("CurrentLevel"));
+		Assert.False(tasvir.Canvas.activeSelf);
+		Host.Run(2, 1);
+		Assert.True(tasvir.Canvas.activeSelf);
+		Assert.False(tasvir.Video.activeSelf);
+		Assert.Equal("Main Menu", Yazi("BackToMainMenuButtonText"));
+		Assert.Equal("Watch Again", Yazi("ReplayButtonText"));
+		tasvir.ReplayScene();
+		Host.Frame();
+		Assert.Equal(10, Application.loadedLevel);
+		Assert.False(tasvir);
+		Yeni<TasvirScript>("Tasvir").OpenMainMenu();
+		Host.Frame();
+		Assert.Equal(13, Application.loadedLevel);
+	}
+
 	[Fact]
 	public void J41_DilIngilizceBaslarCevirirVeGeriDuser() {
 		Assert.Equal("OK", Language.Get("Ok_Note"));

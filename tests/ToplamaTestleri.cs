@@ -1,0 +1,339 @@
+using System;
+using cakeslice;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ToplamaTestleri : OyunTesti {
+	static void Sahne(int index) {
+		Application.LoadLevel(index);
+		Host.Frame();
+	}
+
+	static GameObject Hedef(string ad, float uzaklik = 2, string etiket = "ToplanabilenNesne") {
+		GameObject hedef = Obje(ad);
+		hedef.tag = etiket;
+		hedef.transform.position = new Vector3(0, 0, uzaklik);
+		hedef.AddComponent<BoxCollider>();
+		Ses(hedef.transform);
+		return hedef;
+	}
+
+	static bool Tikla(int tip, GameObject hedef) {
+		Yeni<ItemToplama>("Oyuncu").TipIndex = tip;
+		Host.Frame();
+		Host.Click(0, 0);
+		Host.Frame();
+		return hedef.GetComponent<AudioSource>().isPlaying;
+	}
+
+	[Fact]
+	public void J11_TiklamaTipIndexinSectigiNesneyiToplar() {
+		Type[] tipler = { typeof(ToplanabilenNesneler), typeof(ToplanabilenNesnelerBabasız), typeof(Dream7BicakAlma), typeof(BolumKapisiAnahtari), typeof(CornerRotater), typeof(ElektirikKutulariAna), typeof(ElektirikKutusuYavru), typeof(ToplanaBilenNesnelerBabasizV2) };
+		for (int tip = 0; tip < tipler.Length; tip++) {
+			Host.Reset();
+			Yeni<Text>("ObjeToplamUI");
+			GameObject hedef = Hedef("Hedef");
+			hedef.AddComponent<NesnelerinHareketi>();
+			hedef.AddComponent<Outline>();
+			Component c = hedef.AddComponent(tipler[tip]);
+			if (c is ToplanabilenNesneler n) n.Babası = hedef;
+			if (c is ElektirikKutulariAna ana) { ana.GerekliSalterSayisi = 2; ana.Sesler = new AudioClip[2]; }
+			if (c is ElektirikKutusuYavru yavru) { yavru.GerekliSalterSayisi = 2; yavru.SpotLight = Obje("Spot", null, false); }
+			Assert.True(Tikla(tip, hedef) || hedef.transform.rotation != Quaternion.identity, "TipIndex " + tip);
+		}
+		Assert.Equal(1, ElektirikKutulariAna.AcilanSalterSayisi);
+		Assert.Equal(1, ElektirikKutusuYavru.AcilanSalterSayisi);
+
+		Host.Reset();
+		Hedef("Bicak", 2, "FabrikaOzelAnahtar").AddComponent<FabrikaKacisBicaklarinHareketi>();
+		Assert.True(Tikla(0, GameObject.Find("Bicak")));
+		Host.Reset();
+		Hedef("Uzak", 4).AddComponent<ToplanaBilenNesnelerBabasizV2>();
+		Assert.False(Tikla(7, GameObject.Find("Uzak")));
+		Host.Reset();
+		Hedef("Etiketsiz", 2, "Untagged").AddComponent<ToplanaBilenNesnelerBabasizV2>();
+		Assert.False(Tikla(7, GameObject.Find("Etiketsiz")));
+	}
+	static Outline Cizgi(bool acik = false) {
+		Outline cizgi = Yeni<Outline>("Cizgi");
+		cizgi.enabled = acik;
+		return cizgi;
+	}
+
+	static ToplanabilenNesneler DolaptakiNesne(bool dolapAcik) {
+		NesnelerinHareketi dolap = Yeni<NesnelerinHareketi>("Dolap");
+		dolap.open = dolapAcik;
+		ToplanabilenNesneler nesne = Yeni<ToplanabilenNesneler>("Nesne", dolap.gameObject);
+		nesne.Babası = nesne.gameObject;
+		Ses(nesne);
+		return nesne;
+	}
+
+	[Fact]
+	public void J12_DolaptakiNesneAcikkenSayilirVeSesindenSonraGider() {
+		KacısBolumleriKapı.BulunanObjeSayisi = 0;
+		ToplanabilenNesneler nesne = DolaptakiNesne(true);
+		nesne.TekilOutlineAcilacakMi = nesne.AdetliOutlineAcilacakMi = nesne.RigidBodyAktifMi = nesne.AltyaziVarMi = true;
+		nesne.TekilOutlineObje = Cizgi();
+		nesne.AdetliOutlineObje = Yeni<AdetliOutlineEffect>("Adetli");
+		nesne.CogulRigidBody = new[] { Yeni<Rigidbody>("Govde") };
+		nesne.CogulRigidBody[0].isKinematic = true;
+		nesne.AdetliAltyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
+		Host.Frame();
+		nesne.GetItem();
+		nesne.GetItem();
+		Assert.True(nesne.GetComponent<AudioSource>().isPlaying);
+		Assert.True(nesne.TekilOutlineObje.enabled);
+		Assert.Equal(0, nesne.AdetliOutlineObje.BulunanAdet);
+		Assert.False(nesne.CogulRigidBody[0].isKinematic);
+		Assert.Equal(1, nesne.AdetliAltyazi.BulunanAdet);
+		Assert.Equal(1, KacısBolumleriKapı.BulunanObjeSayisi);
+		Host.Run(0.9f, 0.1f);
+		Assert.True(nesne);
+		Host.Run(0.2f, 0.1f);
+		Assert.False(nesne);
+	}
+
+	[Fact]
+	public void J12_OutlineDallariVeKapaliDolap() {
+		KacısBolumleriKapı.BulunanObjeSayisi = 0;
+		ToplanabilenNesneler tekil = DolaptakiNesne(false), adetli = DolaptakiNesne(false), cogul = DolaptakiNesne(false);
+		tekil.TekilOutlineAcilacakMi = adetli.AdetliOutlineAcilacakMi = cogul.CogulOutlineAcilacakMi = true;
+		tekil.TekilOutlineObje = Cizgi(true);
+		adetli.AdetliOutlineObje = Yeni<AdetliOutlineEffect>("Adetli");
+		cogul.CogulOutlineObje = new[] { Cizgi(), Cizgi() };
+		Host.Frame();
+		tekil.GetItem();
+		adetli.GetItem();
+		cogul.GetItem();
+		Assert.False(tekil.TekilOutlineObje.enabled);
+		Assert.Equal(1, adetli.AdetliOutlineObje.BulunanAdet);
+		Assert.True(cogul.CogulOutlineObje[0].enabled && cogul.CogulOutlineObje[1].enabled);
+		Host.Run(2);
+		Assert.Equal(0, KacısBolumleriKapı.BulunanObjeSayisi);
+		Assert.True(tekil && adetli && cogul);
+	}
+
+	[Theory]
+	[InlineData(1)]
+	[InlineData(0)]
+	public void J13_BabasizNesneBirKezSayilirVeNotuAcar(int notVarMi) {
+		KacisBolumleriItemGecme.BulunanObjeSayisi = 0;
+		ToplanabilenNesnelerBabasız nesne = Yeni<ToplanabilenNesnelerBabasız>("Nesne");
+		Ses(nesne);
+		nesne.Notlar = Yeni<NotlarKontrol>("Notlar");
+		nesne.Notlar.Notlar = new[] { Obje("Not0", null, false), Obje("Not1", null, false) };
+		nesne.ArayuzNotVarMi = notVarMi;
+		nesne.NotIndex = 1;
+		nesne.OutlineAcilacakMi = nesne.AltyaziVarMi = true;
+		nesne.AdetliOutline = Yeni<AdetliOutlineEffect>("Adetli");
+		nesne.AdetliAltyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
+		Host.Frame();
+		nesne.GetItem();
+		nesne.GetItem();
+		Assert.Equal(1, KacisBolumleriItemGecme.BulunanObjeSayisi);
+		Assert.True(nesne.GetComponent<AudioSource>().isPlaying);
+		Assert.Equal(1, nesne.AdetliOutline.BulunanAdet);
+		Assert.Equal(1, nesne.AdetliAltyazi.BulunanAdet);
+		Assert.False(nesne.Notlar.Notlar[0].activeSelf);
+		Assert.Equal(notVarMi == 1, nesne.Notlar.Notlar[1].activeSelf);
+		Host.Run(1.1f, 0.1f);
+		Assert.False(nesne);
+	}
+
+	[Fact]
+	public void J13_V2NesneBirKezSayilirVeGider() {
+		KacisBolumleriItemGecme.BulunanObjeSayisi = 0;
+		ToplanaBilenNesnelerBabasizV2 nesne = Yeni<ToplanaBilenNesnelerBabasizV2>("Nesne");
+		Ses(nesne);
+		nesne.OutlineAcilacakMi = nesne.AltyaziVarMi = true;
+		nesne.AdetliOutline = Yeni<AdetliOutlineEffect>("Adetli");
+		nesne.AdetliAltyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
+		Host.Frame();
+		nesne.GetItem();
+		nesne.GetItem();
+		Assert.Equal(1, KacisBolumleriItemGecme.BulunanObjeSayisi);
+		Assert.True(nesne.GetComponent<AudioSource>().isPlaying);
+		Assert.Equal(1, nesne.AdetliOutline.BulunanAdet);
+		Assert.Equal(1, nesne.AdetliAltyazi.BulunanAdet);
+		Host.Run(1.1f, 0.1f);
+		Assert.False(nesne);
+	}
+
+	[Fact]
+	public void J14_KapiAnahtariVeFabrikaBicaklari() {
+		KacısBolumleriKapı.BulunanObjeSayisi = 0;
+		BolumKapisiAnahtari anahtar = Yeni<BolumKapisiAnahtari>("Anahtar");
+		Ses(anahtar);
+		FabrikaKacisBicaklarinHareketi bicak = Yeni<FabrikaKacisBicaklarinHareketi>("Bicak");
+		Ses(bicak, 2);
+		bicak.Animator_ = Yeni<Animator>("BicakAnim");
+		Host.Frame();
+		anahtar.GetItem();
+		anahtar.GetItem();
+		bicak.GetItem();
+		bicak.GetItem();
+		Assert.Equal(2, KacısBolumleriKapı.BulunanObjeSayisi);
+		Assert.True(anahtar.GetComponent<AudioSource>().isPlaying && bicak.GetComponent<AudioSource>().isPlaying);
+		Host.Run(1.1f, 0.1f);
+		Assert.False(anahtar);
+		Assert.True(bicak);
+		Assert.False(bicak.Animator_.GetBool("IsTrue"));
+		Host.Run(1, 0.1f);
+		Assert.False(bicak);
+		Assert.True(bicak.Animator_.GetBool("IsTrue"));
+	}
+
+	static KacısBolumleriKapı Kapi(int gerekli) {
+		Yeni<Text>("ObjeToplamUI");
+		KacısBolumleriKapı kapi = Yeni<KacısBolumleriKapı>("Kapi");
+		Ses(kapi);
+		kapi.gameObject.AddComponent<BoxCollider>();
+		kapi.sesler = new[] { new AudioClip { name = "basari" }, new AudioClip { name = "hata" } };
+		kapi.GerekliObjeSayisi = gerekli;
+		kapi.HataMesajiString = "EksikAnahtar_Note";
+		kapi.LevelSelectButtonIndex = 4;
+		kapi.SplashScreen = Obje("Splash", null, false);
+		kapi.AltyaziKapat = Yeni<AdetliAltyaziTetik>("Altyazi");
+		return kapi;
+	}
+
+	[Theory]
+	[InlineData(3, "CurrentLevel", 2, 4)]
+	[InlineData(3, "CurrentLevel", 5, 5)]
+	[InlineData(12, "KabusCurrentLevel", 0, 4)]
+	[InlineData(25, "KacisCurrentLevel", 0, 4)]
+	[InlineData(10, "CurrentLevel", 0, 0)]
+	public void J15_CikisKapisiYeterinceBulununcaSahneyeGoreKaydeder(int sahne, string anahtar, int kayitli, int beklenen) {
+		Sahne(sahne);
+		PlayerPrefs.SetInt(anahtar, kayitli);
+		KacısBolumleriKapı kapi = Kapi(2);
+		KacısBolumleriKapı.BulunanObjeSayisi = 5;
+		kapi.AltyaziKapat.GerekliAdet = 1;
+		kapi.AltyaziKapat.AltyaziMesajiString = "Run_Note";
+		kapi.AltyaziKapat.AdetArttır();
+		Host.Frame();
+		Assert.Equal("0/2", Yazi("ObjeToplamUI"));
+		Assert.Contains("Run!", Host.Shown);
+		KacısBolumleriKapı.BulunanObjeSayisiniArttir();
+		KacısBolumleriKapı.BulunanObjeSayisiniArttir();
+		kapi.KapıyıAc();
+		Host.Frame();
+		Assert.Equal("2/2", Yazi("ObjeToplamUI"));
+		Assert.DoesNotContain("Run!", Host.Shown);
+		Assert.Null(kapi.GetComponent<Collider>());
+		Assert.Equal("basari", kapi.audio.clip.name);
+		Assert.Equal(beklenen, PlayerPrefs.GetInt(anahtar));
+		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.True(kapi.SplashScreen.activeSelf);
+	}
+
+	[Fact]
+	public void J15_CikisKapisiGecikmeliVeEksikYollari() {
+		KacısBolumleriKapı kapi = Kapi(1);
+		kapi.GecikmeVarMi = true;
+		kapi.GecikmeSure = 3;
+		kapi.AcilacakObjeler = new[] { Obje("Acilacak", null, false) };
+		kapi.KapanacakObjeler = new[] { Obje("Kapanacak") };
+		kapi.GecikmeAnim = Yeni<Animator>("Anim");
+		kapi.GecikmeAnim.enabled = false;
+		Host.Frame();
+		kapi.KapıyıAc();
+		Host.Frame();
+		Assert.Equal("hata", kapi.audio.clip.name);
+		Assert.Contains("You have not found every key yet", Host.Shown);
+		Host.Run(4.9f, 0.1f);
+		Assert.Contains("You have not found every key yet", Host.Shown);
+		Host.Run(0.3f, 0.1f);
+		Assert.Empty(Host.Shown);
+
+		KacısBolumleriKapı.BulunanObjeSayisiniArttir();
+		kapi.KapıyıAc();
+		Assert.True(kapi.AcilacakObjeler[0].activeSelf);
+		Assert.False(kapi.KapanacakObjeler[0].activeSelf);
+		Assert.True(kapi.GecikmeAnim.enabled);
+		Host.Run(2.9f, 0.1f);
+		Assert.False(kapi.SplashScreen.activeSelf);
+		Host.Run(0.2f, 0.1f);
+		Assert.True(kapi.SplashScreen.activeSelf);
+	}
+
+	static KacisBolumleriItemGecme ItemCikisi(int gerekli) {
+		Yeni<Text>("ObjeToplamUI");
+		KacisBolumleriItemGecme cikis = Yeni<KacisBolumleriItemGecme>("Cikis");
+		cikis.gameObject.AddComponent<BoxCollider>();
+		cikis.GerekliObjeSayisi = gerekli;
+		cikis.LevelSelectButtonIndex = 3;
+		cikis.SplashScreen = Obje("Splash", null, false);
+		Host.Frame();
+		return cikis;
+	}
+
+	[Fact]
+	public void J16_ItemCikisiYeterinceBulununcaZamaniDurdururVeKaydeder() {
+		Sahne(2);
+		KacisBolumleriItemGecme cikis = ItemCikisi(2);
+		KacisBolumleriItemGecme.BulunanObjeSayisiniArttir();
+		Host.Frame();
+		Assert.Equal("1/2", Yazi("ObjeToplamUI"));
+		cikis.BolumuGec();
+		Host.Frame();
+		Assert.Contains("You have not found every key yet", Host.Shown);
+		Host.Run(5.2f, 0.1f);
+		Assert.Empty(Host.Shown);
+		KacisBolumleriItemGecme.BulunanObjeSayisiniArttir();
+		Host.Frame();
+		Assert.Equal("2/2", Yazi("ObjeToplamUI"));
+		cikis.BolumuGec();
+		Assert.Null(cikis.GetComponent<Collider>());
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(3, PlayerPrefs.GetInt("CurrentLevel"));
+		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.True(cikis.SplashScreen.activeSelf);
+	}
+
+	[Fact]
+	public void J16_ItemCikisiGecikmeliYol() {
+		Sahne(15);
+		KacisBolumleriItemGecme cikis = ItemCikisi(0);
+		cikis.GecikmeVarMi = true;
+		cikis.GecikmeDelayTime = 2;
+		cikis.GecikmeAcilacakObject = Obje("Acilacak", null, false);
+		cikis.Kapatilacaklar = new[] { Obje("Kapanacak") };
+		cikis.BolumuGec();
+		Assert.True(cikis.GecikmeAcilacakObject.activeSelf);
+		Assert.False(cikis.Kapatilacaklar[0].activeSelf);
+		Host.Run(1.9f, 0.1f);
+		Assert.False(cikis.SplashScreen.activeSelf);
+		Assert.Equal("", Yazi("ObjeToplamUI"));
+		Host.Run(0.2f, 0.1f);
+		Assert.True(cikis.SplashScreen.activeSelf);
+		Assert.Equal(3, PlayerPrefs.GetInt("KabusCurrentLevel"));
+		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.Equal(1, Time.timeScale);
+	}
+
+	[Fact]
+	public void J17_TetikliObjeVeGecikmeliBolumGecisi() {
+		KacısBolumleriKapı kapi = Kapi(1);
+		TetikliObjeler tetik = Yeni<TetikliObjeler>("Tetik");
+		tetik.gameObject.AddComponent<BoxCollider>();
+		tetik.AdetliOutlineVarMi = true;
+		tetik.Adetli = Yeni<AdetliOutlineEffect>("Adetli");
+		TetikliBolumGecis gecis = Yeni<TetikliBolumGecis>("Gecis");
+		gecis.DelayTime = 2;
+		gecis.Kapi = kapi;
+		Host.Frame();
+		tetik.OnTriggerEnter();
+		tetik.OnTriggerEnter();
+		Assert.Null(tetik.GetComponent<BoxCollider>());
+		Assert.Equal(1, KacısBolumleriKapı.BulunanObjeSayisi);
+		Assert.Equal(1, tetik.Adetli.BulunanAdet);
+		gecis.OnTriggerEnter();
+		Host.Run(1.9f, 0.1f);
+		Assert.False(kapi.SplashScreen.activeSelf);
+		Host.Run(0.2f, 0.1f);
+		Assert.True(kapi.SplashScreen.activeSelf);
+	}
+}
