@@ -336,4 +336,213 @@ public class ToplamaTestleri : OyunTesti {
 		Host.Run(0.2f, 0.1f);
 		Assert.True(kapi.SplashScreen.activeSelf);
 	}
+	[Fact]
+	public void J18_SalterlerHedefeKadarSayarSonraKaydeder() {
+		Sahne(22);
+		Yeni<Text>("ObjeToplamUI");
+		AdetliAltyaziTetik altyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
+		var salterler = new ElektirikKutulariAna[2];
+		for (int i = 0; i < 2; i++) {
+			salterler[i] = Yeni<ElektirikKutulariAna>("Salter" + i);
+			Ses(salterler[i]);
+			salterler[i].gameObject.AddComponent<BoxCollider>();
+			salterler[i].gameObject.AddComponent<Outline>();
+			salterler[i].GerekliSalterSayisi = 2;
+			salterler[i].Sesler = new[] { new AudioClip(), new AudioClip() };
+			salterler[i].LevelSelectButtonIndex = 6;
+			salterler[i].SplashScreen = Obje("Splash", null, false);
+			salterler[i].AdetliMi = true;
+			salterler[i].AdetliAltyazi = altyazi;
+		}
+		Host.Frame();
+		Assert.Equal("0/2", Yazi("ObjeToplamUI"));
+		ElektirikKutulariAna.SalterSayisiniArttir();
+		salterler[0].IsigiAc();
+		Host.Frame();
+		Assert.Equal("1/2", Yazi("ObjeToplamUI"));
+		Assert.Null(salterler[0].GetComponent<BoxCollider>());
+		Assert.False(salterler[0].GetComponent<Outline>().enabled);
+		Assert.Same(salterler[0].Sesler[0], salterler[0].SesKaynagi.clip);
+		Assert.Equal(1, altyazi.BulunanAdet);
+		Assert.Equal(0, PlayerPrefs.GetInt("IsThereSave"));
+		ElektirikKutulariAna.SalterSayisiniArttir();
+		salterler[1].IsigiAc();
+		Assert.Same(salterler[1].Sesler[1], salterler[1].SesKaynagi.clip);
+		Assert.Equal(6, PlayerPrefs.GetInt("KacisCurrentLevel"));
+		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.True(salterler[1].SplashScreen.activeSelf);
+	}
+
+	[Fact]
+	public void J19_SigortaKutulariTamSayidaBolumuBitirir() {
+		Yeni<Text>("ObjeToplamUI");
+		Toggle ayar = Yeni<Toggle>("SettingsButton");
+		GameObject bitis = Obje("Bitis", Obje("BolumGecmeVeZamanPaneli"), false);
+		Yeni<Button>("DevamEtButton", bitis).interactable = false;
+		var kutular = new ElektirikKutusuYavru[2];
+		for (int i = 0; i < 2; i++) {
+			kutular[i] = Yeni<ElektirikKutusuYavru>("Kutu" + i);
+			Ses(kutular[i]);
+			kutular[i].GerekliSalterSayisi = 2;
+			kutular[i].SpotLight = Obje("Spot" + i, null, false);
+			kutular[i].LevelSelectButtonIndex = 7;
+		}
+		Host.Frame();
+		Assert.Equal("0/2", Yazi("ObjeToplamUI"));
+		ElektirikKutusuYavru.SalterSayisiniArttir();
+		kutular[0].IsigiAc();
+		Assert.True(kutular[0].SpotLight.activeSelf && kutular[0].SesKaynagi.isPlaying);
+		Assert.Equal("1/2", Yazi("ObjeToplamUI"));
+		Assert.False(bitis.activeSelf);
+		ElektirikKutusuYavru.SalterSayisiniArttir();
+		kutular[1].IsigiAc();
+		Assert.False(ayar.interactable);
+		Assert.True(bitis.activeSelf);
+		Assert.True(GameObject.Find("DevamEtButton").GetComponent<Button>().interactable);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(7, PlayerPrefs.GetInt("KabusCurrentLevel"));
+	}
+
+	[Fact]
+	public void J20_GerisayimBitinceMarthaGiderVeKaydedilir() {
+		Sahne(5);
+		GerisayimBolumBitis sayac = Yeni<GerisayimBolumBitis>("Sayac");
+		sayac.GeriSayimText = Yeni<Text>("GeriSayim");
+		sayac.BolumZamanSiniri = 125.5f;
+		sayac.LevelSelectButtonIndex = 6;
+		sayac.SplashScreen = Obje("Splash", null, false);
+		sayac.PatrolMartha = Obje("Martha");
+		Host.Frame(0.1f);
+		Assert.Equal("02:05", sayac.GeriSayimText.text);
+		Host.Run(124.5f, 0.5f);
+		Assert.False(sayac.SplashScreen.activeSelf);
+		Host.Frame(0.2f);
+		Assert.Equal("", sayac.GeriSayimText.text);
+		Assert.False(sayac.PatrolMartha.activeSelf);
+		Assert.Equal(6, PlayerPrefs.GetInt("CurrentLevel"));
+		Assert.True(sayac.SplashScreen.activeSelf);
+	}
+
+	[Fact]
+	public void J21_BolumZamaniBitincePanelAcilirZamanDurur() {
+		Toggle ayar = Yeni<Toggle>("SettingsButton");
+		GameObject panel = Obje("Panel", Obje("BolumGecmeVeZamanPaneli"), false);
+		ZamanBolumYoneticisi zaman = Yeni<ZamanBolumYoneticisi>("Zaman"), sayacsiz = Yeni<ZamanBolumYoneticisi>("Sayacsiz");
+		zaman.GeriSayimText = Yeni<Text>("GeriSayim");
+		sayacsiz.GeriSayimText = Yeni<Text>("Yok");
+		zaman.BolumZamanSiniri = sayacsiz.BolumZamanSiniri = 75.5f;
+		sayacsiz.GeriSayimVarMi = 1;
+		Host.Frame(0.5f);
+		Assert.Equal("01:15", zaman.GeriSayimText.text);
+		Host.Run(74.5f, 0.5f);
+		Assert.False(panel.activeSelf);
+		Host.Frame(0.5f);
+		Assert.True(panel.activeSelf);
+		Assert.Equal(0, Time.timeScale);
+		Assert.False(ayar.interactable);
+		zaman.MevcutBolumIndexGuncelle();
+		Assert.False(panel.activeSelf);
+		Assert.Equal("", sayacsiz.GeriSayimText.text);
+		Assert.Equal(75.5f, sayacsiz.BolumZamanSiniri);
+	}
+
+	[Fact]
+	public void J22_BicakAlinincaMarthaBicaklanir() {
+		Yeni<Text>("ObjeToplamUI");
+		Dream7BicakAlma bicak = Yeni<Dream7BicakAlma>("Bicak");
+		Ses(bicak);
+		bicak.Items = new[] { Cizgi() };
+		bicak.AdetliMi = true;
+		bicak.AdetliAltyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
+		Dream7MarthaBicaklama martha = Yeni<Dream7MarthaBicaklama>("Martha");
+		martha.gameObject.AddComponent<Animator>().enabled = false;
+		martha.GerekliObjeSayisi = 1;
+		martha.sesler = new[] { new AudioClip(), new AudioClip(), new AudioClip(), new AudioClip() };
+		martha.SesKaynagı1 = Ses(Obje("Ses1").transform);
+		martha.SesKaynagı2 = Ses(Obje("Ses2").transform);
+		martha.SesKaynagı3 = Ses(Obje("Ses3").transform);
+		martha.MarthaIdleAnim = Yeni<Animator>("Idle");
+		martha.Player = Obje("Player");
+		martha.LevelSelectButtonIndex = 8;
+		martha.SplashScreen = Obje("Splash", null, false);
+		martha.SettingsButton = Yeni<Image>("SettingsButton");
+		martha.OffUIs = new[] { Obje("UI") };
+		Host.Frame();
+		Assert.Equal("0/1", Yazi("ObjeToplamUI"));
+		martha.MarthayıBıcakla();
+		Host.Frame();
+		Assert.Contains("You need the knife", Host.Shown);
+		Host.Run(9.5f, 0.5f);
+		Assert.Contains("You need the knife", Host.Shown);
+		Host.Run(1, 0.5f);
+		Assert.Empty(Host.Shown);
+
+		bicak.GetItem();
+		bicak.GetItem();
+		Assert.Equal(1, Dream7MarthaBicaklama.BulunanObjeSayisi);
+		Assert.Equal("1/1", Yazi("ObjeToplamUI"));
+		Assert.True(bicak.Items[0].enabled);
+		Assert.Equal(1, bicak.AdetliAltyazi.BulunanAdet);
+		Host.Run(1.1f, 0.1f);
+		Assert.False(bicak);
+		martha.MarthayıBıcakla();
+		Assert.False(martha.OffUIs[0].activeSelf || martha.SettingsButton.enabled || martha.Player.activeSelf || martha.MarthaIdleAnim.enabled);
+		Assert.True(martha.GetComponent<Animator>().enabled);
+		float[] anlar = { 2.25f, 2.35f, 2.95f, 3.02f, 3.03f, 3.1f, 8.9f, 9.1f };
+		float simdi = 0;
+		AudioSource[] kaynaklar = { martha.SesKaynagı1, martha.SesKaynagı2, martha.SesKaynagı3, martha.SesKaynagı2 };
+		for (int i = 0; i < 8; i++) {
+			Host.Run(anlar[i] - simdi, 0.01f);
+			simdi = anlar[i];
+			Assert.Equal(i % 2 == 1, kaynaklar[i / 2].clip == martha.sesler[i / 2]);
+		}
+		Host.Run(2.8f, 0.01f);
+		Assert.False(martha.SplashScreen.activeSelf);
+		Host.Run(0.2f, 0.01f);
+		Assert.True(martha.SplashScreen.activeSelf);
+		Assert.Equal(8, PlayerPrefs.GetInt("KabusCurrentLevel"));
+	}
+
+	[Fact]
+	public void J23_KoseHerTiklamadaDoksanDereceDoner() {
+		CornerRotater kose = Yeni<CornerRotater>("Kose");
+		kose.RotateCorner();
+		Assert.True(kose.transform.rotation == Quaternion.Euler(0, 90, 0));
+		kose.RotateCorner();
+		Assert.Equal(180, kose.transform.localEulerAngles.y, 3);
+	}
+
+	[Fact]
+	public void J24_AdetliOutlineSayisinaUlasincaAcilir() {
+		AdetliOutlineEffect adetli = Yeni<AdetliOutlineEffect>("Adetli");
+		adetli.GerekliAdet = 2;
+		adetli.Outlinelar = new[] { Cizgi(), Cizgi() };
+		adetli.AdetArttir();
+		Assert.False(adetli.Outlinelar[0].enabled || adetli.Outlinelar[1].enabled);
+		adetli.AdetArttir();
+		Assert.True(adetli.Outlinelar[0].enabled && adetli.Outlinelar[1].enabled);
+	}
+
+	[Fact]
+	public void J25_AdetliAltyaziSayisinaUlasincaKapatilanaKadarGorunur() {
+		AdetliAltyaziTetik altyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
+		altyazi.GerekliAdet = 2;
+		altyazi.AltyaziMesajiString = "Run_Note";
+		GenelAltyaziTetik genel = Yeni<GenelAltyaziTetik>("Genel");
+		genel.gameObject.AddComponent<BoxCollider>();
+		genel.AltyaziMesajiString = "Die_Note";
+		genel.AdetliMi = true;
+		genel.AdetliAltyazi = altyazi;
+		Host.Frame();
+		genel.OnTriggerEnter();
+		Host.Frame();
+		Assert.Empty(Host.Shown);
+		Assert.Null(genel.GetComponent<Collider>());
+		altyazi.AdetArttır();
+		Host.Run(5);
+		Assert.Equal(new[] { "Run!" }, Host.Shown);
+		altyazi.AltyaziKapatVoid();
+		Host.Frame();
+		Assert.Empty(Host.Shown);
+	}
 }
