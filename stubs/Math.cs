@@ -72,7 +72,7 @@ namespace UnityEngine
 		static float Degrees(double radians)
 		{
 			double d = radians * 180 / Math.PI % 360;
-			return (float)(d < 0 ? d + 360 : d);
+			return (float)(d < 0 ? d + 360 : d) + 0f;
 		}
 
 		public static Quaternion LookRotation(Vector3 forward)

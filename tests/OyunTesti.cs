@@ -28,4 +28,16 @@ public abstract class OyunTesti : IDisposable {
 		Host.Frame();
 		return GameObject.Find("FirstOpen").GetComponent<FirstOpen>();
 	}
+	protected static GameObject OlumPaneli() {
+		GameObject panel = Obje("DeadPanel", null, false);
+		Yeni<Text>("RetryButtonText", panel);
+		Yeni<Text>("BackToMainMenuButtonText", panel);
+		return panel;
+	}
+
+	protected static void OlumPaneliAcik(GameObject panel) {
+		Assert.True(panel.activeSelf);
+		Assert.Equal("Retry", Yazi("RetryButtonText"));
+		Assert.Equal("Main Menu", Yazi("BackToMainMenuButtonText"));
+	}
 }
