@@ -12,6 +12,11 @@ public class DusmanTestleri : OyunTesti {
 		dusman.transform.position = new Vector3(0, 0, z);
 		dusman.gameObject.AddComponent<Animator>();
 		Ses(dusman).enabled = false;
+		dynamic d = dusman;
+		d.Player = Oyuncu;
+		d.SeekRange = 5;
+		d.Speed = 0.5f;
+		if (!(dusman is FollowPlayer)) d.AttackRange = 1;
 		return dusman;
 	}
 
@@ -29,14 +34,10 @@ public class DusmanTestleri : OyunTesti {
 	public void J26_KovalayanDusmanYakalarVeDevriyeyeDoner(bool ozelGecis) {
 		PlayerSeekAndAttack dusman = Dusman<PlayerSeekAndAttack>(12);
 		Devriye(dusman);
-		dusman.Player = Oyuncu;
-		dusman.SeekRange = 5;
-		dusman.AttackRange = 1;
-		dusman.Speed = 0.5f;
 		dusman.ChaseAudioSource = Ses(Obje("Kovalama").transform);
 		dusman.DeadPanel = OlumPaneli();
 		dusman.SettingButton = Yeni<Image>("SettingsButton").gameObject;
-		dusman.Controls = Obje("Controls");
+		Doldur(dusman, "Controls");
 		dusman.Blur_ = Yeni<Blur>("Blur");
 		dusman.Blur_.enabled = false;
 		dusman.KapatilacakSesVarMi = true;
@@ -53,16 +54,14 @@ public class DusmanTestleri : OyunTesti {
 		Oyuncu.transform.position = new Vector3(0, 0, 10);
 		Host.Frame();
 		Assert.Equal(13.5f, dusman.transform.position.z, 3);
-		Assert.True(dusman.GetComponent<Animator>().GetBool("IsFound"));
-		Assert.True(dusman.ChaseAudioSource.enabled);
+		Assert.True(dusman.GetComponent<Animator>().GetBool("IsFound") && dusman.ChaseAudioSource.enabled);
 		Assert.Contains("Run!", Host.Shown);
 		Time.timeScale = 0;
 		Host.Frame();
 		Assert.Equal(13.5f, dusman.transform.position.z, 3);
 		Time.timeScale = 1;
 		Host.Run(0.2f);
-		Assert.True(dusman.GetComponent<Animator>().GetBool("IsCatched"));
-		Assert.True(dusman.GetComponent<AudioSource>().enabled && dusman.Blur_.enabled);
+		Assert.True(dusman.GetComponent<Animator>().GetBool("IsCatched") && dusman.GetComponent<AudioSource>().enabled && dusman.Blur_.enabled);
 		Assert.False(dusman.SettingButton.GetComponent<Image>().enabled || dusman.Controls.activeSelf || dusman.KapatilacakSes.enabled);
 		Assert.Contains(ozelGecis ? "You died" : "Wake up", Host.Shown);
 		Host.Run(3.8f);
@@ -79,21 +78,14 @@ public class DusmanTestleri : OyunTesti {
 	public void J27_Ruya8DusmaniYakalarVeOyuncuDogar() {
 		Dream8OzelPlayerSeekAndAttack dusman = Dusman<Dream8OzelPlayerSeekAndAttack>(3);
 		Devriye(dusman);
-		dusman.Player = Oyuncu;
-		dusman.SeekRange = 5;
-		dusman.AttackRange = 1;
-		dusman.Speed = 0.5f;
-		dusman.SettingButton = Obje("SettingsButton");
-		dusman.Controls = Obje("Controls");
+		Doldur(dusman, "SettingButton", "Controls");
 		Dream8Manager yonetici = dusman.gameObject.AddComponent<Dream8Manager>();
 		yonetici.SettingsButton = dusman.SettingButton;
 		yonetici.Controls = dusman.Controls;
 		yonetici.Player = Oyuncu;
+		Doldur(yonetici);
 		Blur bulanik = Yeni<Camera>("Kamera", Oyuncu).gameObject.AddComponent<Blur>();
 		bulanik.enabled = false;
-		yonetici.PlayerEl = Obje("Eller", null, false);
-		yonetici.UyanmaAnim = Obje("Uyanma", null, false);
-		yonetici.MarthaCıglıkAnim = Obje("Ciglik", null, false);
 		yonetici.PlayerIsınlanmaNoktası = Yeni<Transform>("Dogus");
 		yonetici.PlayerIsınlanmaNoktası.position = new Vector3(50, 0, 50);
 		yonetici.PlayerIsınlanmaNoktası.rotation = Quaternion.Euler(0, 90, 0);
@@ -107,20 +99,14 @@ public class DusmanTestleri : OyunTesti {
 		Host.Run(10.5f);
 		Assert.False(yonetici.MarthaCıglıkAnim.activeSelf || bulanik.enabled);
 		Assert.Equal("(50.0, 0.0, 50.0)", Oyuncu.transform.position.ToString());
-		Assert.True(Oyuncu.transform.rotation == yonetici.PlayerIsınlanmaNoktası.rotation);
-		Assert.True(Oyuncu.activeSelf && yonetici.PlayerEl.activeSelf && dusman.SettingButton.activeSelf && dusman.Controls.activeSelf);
+		Assert.True(Oyuncu.transform.rotation == yonetici.PlayerIsınlanmaNoktası.rotation && Oyuncu.activeSelf && yonetici.PlayerEl.activeSelf && dusman.SettingButton.activeSelf && dusman.Controls.activeSelf);
 	}
 
 	[Fact]
 	public void J28_BuyuyenTakipciBuyuyupKovalarVeOldurur() {
 		DreamAraziTakipSaldırı dusman = Dusman<DreamAraziTakipSaldırı>(3);
-		dusman.Player = Oyuncu;
-		dusman.SeekRange = 5;
-		dusman.AttackRange = 1;
-		dusman.Speed = 0.5f;
 		dusman.DeadPanel = OlumPaneli();
-		dusman.SettingButton = Obje("SettingsButton");
-		dusman.Controls = Obje("Controls");
+		Doldur(dusman, "SettingButton", "Controls");
 		Host.Frame();
 		Assert.Equal(0.703f, dusman.transform.localScale.x, 4);
 		Host.Run(15.2f);
@@ -140,20 +126,16 @@ public class DusmanTestleri : OyunTesti {
 
 	[Fact]
 	public void J29_TakipciYuzYuzeGelinceBirKezCiglikAtar() {
-		FollowPlayer takipci = Dusman<FollowPlayer>(5);
-		takipci.Player = Oyuncu;
-		takipci.SeekRange = 4;
+		FollowPlayer takipci = Dusman<FollowPlayer>(6);
 		takipci.FollowDistance = 2;
-		takipci.Speed = 0.5f;
 		takipci.transform.rotation = Quaternion.Euler(0, 90, 0);
 		takipci.GetComponent<Animator>().enabled = false;
 		Host.Run(1);
-		Assert.Equal(5, takipci.transform.position.z);
+		Assert.Equal(6, takipci.transform.position.z);
 		Assert.False(takipci.GetComponent<Animator>().enabled);
-		Oyuncu.transform.position = new Vector3(0, 0, 2);
+		Oyuncu.transform.position = new Vector3(0, 0, 3);
 		Host.Run(0.2f);
-		Assert.True(Vector3.Distance(Oyuncu.transform.position, takipci.transform.position) < 3);
-		Assert.True(takipci.GetComponent<Animator>().enabled);
+		Assert.True(Vector3.Distance(Oyuncu.transform.position, takipci.transform.position) < 3 && takipci.GetComponent<Animator>().enabled);
 		Assert.False(takipci.GetComponent<AudioSource>().enabled);
 		Host.Run(0.5f);
 		Assert.True(takipci.GetComponent<AudioSource>().enabled);
@@ -179,15 +161,11 @@ public class DusmanTestleri : OyunTesti {
 		b.BogusmaAnim = Anim("BogusmaAnim");
 		b.OlmeAnim = Anim("OlmeAnim");
 		b.KurtulmaAnim = Anim("KurtulmaAnim");
-		b.BogusmaItem = Obje("BogusmaItem");
-		b.OlmeItem = Obje("OlmeItem");
-		b.KurtulmaItem = Obje("KurtulmaItem");
-		b.player = Obje("Player");
 		b.audio = Ses(Obje("Ses").transform);
 		b.audio.enabled = false;
 		b.DeadPanel = OlumPaneli();
 		b.SettingButton = Yeni<Image>("SettingsButton").gameObject;
-		b.Controls = Obje("Controls");
+		Doldur(b, "BogusmaItem", "OlmeItem", "KurtulmaItem", "player", "Controls");
 		b.CallAds = Yeni<TumReklamlarınKombini>("Reklam");
 		Host.Frame();
 		Assert.False(b.BogusmaItem.activeSelf);
@@ -211,8 +189,7 @@ public class DusmanTestleri : OyunTesti {
 			Host.Run(4, 0.1f);
 			Assert.True(b.OlmeItem.activeSelf && b.OlmeAnim.enabled);
 			Assert.Contains("You died", Host.Shown);
-			Assert.False(b.SettingButton.GetComponent<Image>().enabled);
-			Assert.False(b.DeadPanel.activeSelf);
+			Assert.False(b.SettingButton.GetComponent<Image>().enabled || b.DeadPanel.activeSelf);
 			Host.Run(1.1f, 0.1f);
 			OlumPaneliAcik(b.DeadPanel);
 		}

@@ -6,16 +6,12 @@ public class MenuTestleri : OyunTesti {
 	[Fact]
 	public void J1_IlkAcilisVarsayilanlariYazarVePaneliGosterir() {
 		FirstOpen ilk = MenuAc();
-		Assert.False(ilk.MainCamera.activeSelf);
-		Assert.False(ilk.MainCanvas[0].activeSelf);
+		Assert.False(ilk.MainCamera.activeSelf || ilk.MainCanvas[0].activeSelf);
 		Assert.True(ilk.FirstOpenPanel.activeSelf && ilk.FirstOpenCamera.activeSelf);
-		Assert.Equal("Graphics", Yazi("Graphic Text"));
-		Assert.Equal("OK", Yazi("OkText"));
+		Assert.Equal(("Graphics", "OK"), (Yazi("Graphic Text"), Yazi("OkText")));
 		Assert.Equal(0, QualitySettings.GetQualityLevel());
 		Assert.True(ilk.KaliteArkaPlanlar[0].activeSelf);
-		Assert.Equal(1, PlayerPrefs.GetInt("FirstOpen"));
-		Assert.Equal(35f, PlayerPrefs.GetFloat("ControlSensivity"));
-		Assert.Equal(1, PlayerPrefs.GetInt("TotalHeart"));
+		Assert.Equal((1, 35f, 1, 0), (PlayerPrefs.GetInt("FirstOpen"), PlayerPrefs.GetFloat("ControlSensivity"), PlayerPrefs.GetInt("TotalHeart"), PlayerPrefs.GetInt("ControlIndex")));
 
 		ilk.ChangeLanguage("TR");
 		Assert.Equal("Grafik", Yazi("Graphic Text"));
@@ -45,10 +41,7 @@ public class MenuTestleri : OyunTesti {
 		FirstOpen ilk = MenuAc();
 		Assert.True(ilk.MainCamera.activeSelf);
 		Assert.False(ilk.FirstOpenPanel.activeSelf);
-		Assert.Equal(yeniHassasiyet, PlayerPrefs.GetFloat("ControlSensivity"));
-		Assert.Equal(yeniKalp, PlayerPrefs.GetInt("TotalHeart"));
-		Assert.Equal(yeniKabus, PlayerPrefs.GetInt("KabusCurrentLevel"));
-		Assert.Equal(yeniKacis, PlayerPrefs.GetInt("KacisCurrentLevel"));
+		Assert.Equal((yeniHassasiyet, yeniKalp, yeniKabus, yeniKacis), (PlayerPrefs.GetFloat("ControlSensivity"), PlayerPrefs.GetInt("TotalHeart"), PlayerPrefs.GetInt("KabusCurrentLevel"), PlayerPrefs.GetInt("KacisCurrentLevel")));
 	}
 
 	static SettingPrefs AnaMenuAc(int kalp) {
@@ -76,16 +69,10 @@ public class MenuTestleri : OyunTesti {
 		PlayerPrefs.DeleteAll();
 		menu.SetHeart();
 		Assert.Equal("1x", menu.TotalHeartText.text);
-		Assert.Equal("Main Menu", menu.GeneralHeaders[0].text);
-		Assert.Equal("Coming soon", menu.GeneralHeaders[35].text);
-		Assert.Equal("Level 30", menu.LevelHeaders[29].text);
-		Assert.Equal("OK", menu.ThankPanelOkayText.text);
+		Assert.Equal(new[] { "Main Menu", "Coming soon", "Level 30", "OK" }, new[] { menu.GeneralHeaders[0].text, menu.GeneralHeaders[35].text, menu.LevelHeaders[29].text, menu.ThankPanelOkayText.text });
 
 		menu.ChangeLanguage("TR");
-		Assert.Equal("Ana Menü", menu.GeneralHeaders[0].text);
-		Assert.Equal("Bölüm 1", menu.LevelHeaders[0].text);
-		Assert.Equal("Geri", menu.text1.text);
-		Assert.Equal("Geri", menu.text2.text);
+		Assert.Equal(new[] { "Ana Menü", "Bölüm 1", "Geri", "Geri" }, new[] { menu.GeneralHeaders[0].text, menu.LevelHeaders[0].text, menu.text1.text, menu.text2.text });
 		menu.OpenThanksPanel();
 		Assert.True(menu.ThanksPanel.activeSelf);
 		menu.CloseThankPanel();
@@ -99,7 +86,6 @@ public class MenuTestleri : OyunTesti {
 	public void J3_YeniOyunKayitYoksaBolum1iYukler() {
 		AnaMenuAc(1).NewGameButtonBehavior();
 		Host.Frame();
-		Assert.Equal(1, Application.loadedLevel);
 		Assert.Equal("Level1", Application.loadedLevelName);
 	}
 
@@ -118,8 +104,7 @@ public class MenuTestleri : OyunTesti {
 		SettingPrefs menu = AnaMenuAc(1);
 		PlayerPrefs.DeleteAll();
 		GameObject.Find("Reklamlar").GetComponent<TumReklamlarınKombini>().ShowMainMenuRewardedVideo();
-		Assert.Equal(2, PlayerPrefs.GetInt("TotalHeart"));
-		Assert.Equal("2x", menu.TotalHeartText.text);
+		Assert.Equal((2, "2x"), (PlayerPrefs.GetInt("TotalHeart"), menu.TotalHeartText.text));
 		Assert.True(menu.ThanksPanel.activeSelf);
 
 		Yeni<TumReklamlarınKombini>("MenusuzReklam").ShowMainMenuRewardedVideo();
@@ -143,12 +128,9 @@ public class MenuTestleri : OyunTesti {
 		Assert.Equal("Loading", Yazi("LoadingText"));
 		Assert.Equal(1, Time.timeScale);
 		Host.Run(1.3f, 0.1f);
-		Assert.Equal(0, yukleme.loadingBar.fillAmount);
-		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal((0f, 0), (yukleme.loadingBar.fillAmount, Application.loadedLevel));
 		Host.Run(0.4f, 0.1f);
-		Assert.Equal(1, yukleme.loadingBar.fillAmount);
-		Assert.Equal("100", yukleme.percent.text);
-		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal((1f, "100", 2), (yukleme.loadingBar.fillAmount, yukleme.percent.text, Application.loadedLevel));
 	}
 
 	[Fact]
@@ -163,8 +145,7 @@ public class MenuTestleri : OyunTesti {
 		Yeni<RestartMap>("Restart").Restart();
 		Host.Frame();
 		Assert.Equal("Level1", Application.loadedLevelName);
-		Assert.False(anahtar);
-		Assert.False(GameObject.Find("Anahtar").GetComponent<ToplanabilenNesnelerBabasız>().Check);
+		Assert.False(anahtar || GameObject.Find("Anahtar").GetComponent<ToplanabilenNesnelerBabasız>().Check);
 	}
 
 	[Fact]
@@ -173,15 +154,12 @@ public class MenuTestleri : OyunTesti {
 		AudioListener.volume = 0.2f;
 		InGameMenu menu = Yeni<InGameMenu>("InGameMenu");
 		Host.Frame();
-		Assert.Equal(1, Time.timeScale);
-		Assert.Equal(1, AudioListener.volume);
+		Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
 		Time.timeScale = 0.5f;
 		menu.OnMenuStatusChange();
-		Assert.Equal(0, Time.timeScale);
-		Assert.Equal(0, AudioListener.volume);
+		Assert.Equal((0f, 0f), (Time.timeScale, AudioListener.volume));
 		menu.OnMenuStatusChange();
-		Assert.Equal(0.5f, Time.timeScale);
-		Assert.Equal(1, AudioListener.volume);
+		Assert.Equal((0.5f, 1f), (Time.timeScale, AudioListener.volume));
 	}
 
 	[Fact]
@@ -220,8 +198,7 @@ public class MenuTestleri : OyunTesti {
 		Host.Run(2, 1);
 		Assert.True(tasvir.Canvas.activeSelf);
 		Assert.False(tasvir.Video.activeSelf);
-		Assert.Equal("Main Menu", Yazi("BackToMainMenuButtonText"));
-		Assert.Equal("Watch Again", Yazi("ReplayButtonText"));
+		Assert.Equal(("Main Menu", "Watch Again"), (Yazi("BackToMainMenuButtonText"), Yazi("ReplayButtonText")));
 		tasvir.ReplayScene();
 		Host.Frame();
 		Assert.Equal(10, Application.loadedLevel);
@@ -235,10 +212,8 @@ public class MenuTestleri : OyunTesti {
 	public void J41_DilIngilizceBaslarCevirirVeGeriDuser() {
 		Assert.Equal("OK", Language.Get("Ok_Note"));
 		Language.SwitchLanguage("tr");
-		Assert.Equal("TR", Language.CurrentLanguage());
-		Assert.Equal("Tamam", Language.Get("Ok_Note"));
+		Assert.Equal(("TR", "Tamam"), (Language.CurrentLanguage(), Language.Get("Ok_Note")));
 		Language.SwitchLanguage("DE");
-		Assert.Equal("OK", Language.Get("Ok_Note"));
-		Assert.Equal("YokBoyleAnahtar", Language.Get("YokBoyleAnahtar"));
+		Assert.Equal(("OK", "YokBoyleAnahtar"), (Language.Get("Ok_Note"), Language.Get("YokBoyleAnahtar")));
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -13,6 +14,13 @@ public abstract class OyunTesti : IDisposable {
 
 	protected static T Yeni<T>(string ad, GameObject ebeveyn = null, bool aktif = true) where T : Component { return Sahneler.Yeni<T>(ad, ebeveyn, aktif); }
 	protected static GameObject Obje(string ad, GameObject ebeveyn = null, bool aktif = true) { return Sahneler.Obje(ad, ebeveyn, aktif); }
+	/// <summary>Gives each unset GameObject field a new object named after it; the named ones are active.</summary>
+	protected static void Doldur(Component c, params string[] aktifler) {
+		foreach (FieldInfo alan in c.GetType().GetFields())
+			if (alan.FieldType == typeof(GameObject) && alan.GetValue(c) == null)
+				alan.SetValue(c, Obje(alan.Name, null, Array.IndexOf(aktifler, alan.Name) >= 0));
+	}
+
 	protected static string Yazi(string ad) { return GameObject.Find(ad).GetComponent<Text>().text; }
 
 	protected static AudioSource Ses(Component c, float uzunluk = 1) {
@@ -37,7 +45,6 @@ public abstract class OyunTesti : IDisposable {
 
 	protected static void OlumPaneliAcik(GameObject panel) {
 		Assert.True(panel.activeSelf);
-		Assert.Equal("Retry", Yazi("RetryButtonText"));
-		Assert.Equal("Main Menu", Yazi("BackToMainMenuButtonText"));
+		Assert.Equal(("Retry", "Main Menu"), (Yazi("RetryButtonText"), Yazi("BackToMainMenuButtonText")));
 	}
 }

@@ -9,20 +9,12 @@ public class SahneTestleri : OyunTesti {
 	public void J31_KurtarmaSonuSirayla() {
 		KarımızKurtarmaAnimControl k = Yeni<KarımızKurtarmaAnimControl>("Kurtarma");
 		k.gameObject.AddComponent<BoxCollider>();
-		GameObject kontroller = Obje("Controls");
-		k.Player = Obje("Player");
 		k.PlayerCam = Yeni<OutlineEffect>("PlayerCam").gameObject;
 		k.BaslangicCameraAnim = Yeni<Animator>("BasCam", null, false).gameObject;
 		k.BaslangicCameraAnim.GetComponent<Animator>().enabled = false;
-		k.BitisCameraAnim = Obje("BitisCam", null, false);
-		k.Martha = Obje("Martha", null, false);
-		k.PlayerCopy = Obje("Kopya", null, false);
-		k.BicaklanmaPref = Obje("Bicaklanma", null, false);
-		k.AnimEskiCam = Obje("EskiCam");
-		k.BitisCanvas = Obje("BitisCanvas", null, false);
-		k.EndMenu = Obje("EndMenu", null, false);
-		k.EskiBizimPozlama = Obje("EskiPoz");
-		k.YeniBizimPozlama = Obje("YeniPoz", null, false);
+		Doldur(k, "Player", "AnimEskiCam", "EskiBizimPozlama", "Controls");
+		GameObject kontroller = k.Controls;
+		k.Controls = null;
 		Host.Frame();
 		k.OnTriggerEnter();
 		k.OnTriggerEnter();
@@ -55,10 +47,7 @@ public class SahneTestleri : OyunTesti {
 		b.camera1 = Yeni<Camera>("Kamera1");
 		b.camera2 = Yeni<Camera>("Kamera2");
 		b.camera2.enabled = false;
-		b.Kol = Obje("Kol");
-		b.Kol2 = Obje("Kol2");
-		b.Compt1 = Obje("Compt1", null, false);
-		b.Compt2 = Obje("Compt2", null, false);
+		Doldur(b, "Kol", "Kol2");
 		b.TotalAnimTime = 5;
 		b.AnimTime1 = 1;
 		b.AnimTime2 = 3;
@@ -86,8 +75,7 @@ public class SahneTestleri : OyunTesti {
 		tetik.gameObject.AddComponent<BoxCollider>();
 		tetik.anim = Yeni<Animator>("Anim");
 		ArabaSilTrigger araba = Yeni<ArabaSilTrigger>("Araba");
-		araba.pickup = Obje("Araba0", null, false);
-		araba.pickup1 = Obje("Araba1");
+		Doldur(araba, "pickup1");
 		KapıAcmaTrigger kapiTetik = Yeni<KapıAcmaTrigger>("KapiTetik");
 		kapiTetik.gameObject.AddComponent<BoxCollider>();
 		DoorScript kapi = Yeni<DoorScript>("Kapi");
@@ -217,20 +205,20 @@ public class SahneTestleri : OyunTesti {
 		Assert.False(anim.Objeler[0].GetComponent<Animator>().enabled || obje.Objeler[0].activeSelf);
 		Assert.True(obje.Objeler[1].activeSelf);
 		Host.Run(0.5f, 0.1f);
-		Assert.True(eller.Hands.activeSelf && !eller);
-		Assert.True(durdur.GetComponent<Animator>().enabled);
+		Assert.True(eller.Hands.activeSelf && !eller && durdur.GetComponent<Animator>().enabled);
 		Host.Run(0.5f, 0.1f);
 		Assert.False(durdur.GetComponent<Animator>().enabled);
 
-		var anlar = new List<float> { 0 };
-		bool acik = isik.myLight.activeSelf;
+		float ilk = 0, son = 0;
 		for (int i = 1; i <= 300; i++) {
+			bool acik = isik.myLight.activeSelf;
 			Host.Frame(0.1f);
-			if (isik.myLight.activeSelf != acik) anlar.Add(i * 0.1f);
-			acik = isik.myLight.activeSelf;
+			if (isik.myLight.activeSelf == acik) continue;
+			if (ilk == 0) ilk = i * 0.1f;
+			else Assert.InRange(i * 0.1f - son, 0.9f, 3.15f);
+			son = i * 0.1f;
 		}
-		Assert.True(anlar.Count > 5 && anlar[1] <= 4.1f);
-		for (int i = 2; i < anlar.Count; i++) Assert.InRange(anlar[i] - anlar[i - 1], 0.9f, 3.15f);
+		Assert.True(ilk <= 4.1f && son > 25);
 	}
 
 	[Fact]
@@ -246,8 +234,7 @@ public class SahneTestleri : OyunTesti {
 		ceviri.AltyaziMesajı = Yeni<Text>("Yazi");
 		Yeni<Text3D>("Yazi3D").gameObject.AddComponent<TextMesh>().text = "Kapı";
 		Host.Frame();
-		Assert.Equal("OK", ceviri.AltyaziMesajı.text);
-		Assert.Equal("Kapı", GameObject.Find("Yazi3D").GetComponent<TextMesh>().text);
+		Assert.Equal(("OK", "Kapı"), (ceviri.AltyaziMesajı.text, GameObject.Find("Yazi3D").GetComponent<TextMesh>().text));
 		gecikmeli.OnTriggerEnter();
 		genel.OnTriggerEnter();
 		float[] anlar = { 0.02f, 1.9f, 0.2f, 1, 2.8f, 0.2f };

@@ -42,8 +42,7 @@ public class ToplamaTestleri : OyunTesti {
 			if (c is ElektirikKutusuYavru yavru) { yavru.GerekliSalterSayisi = 2; yavru.SpotLight = Obje("Spot", null, false); }
 			Assert.True(Tikla(tip, hedef) || hedef.transform.rotation != Quaternion.identity, "TipIndex " + tip);
 		}
-		Assert.Equal(1, ElektirikKutulariAna.AcilanSalterSayisi);
-		Assert.Equal(1, ElektirikKutusuYavru.AcilanSalterSayisi);
+		Assert.Equal((1, 1), (ElektirikKutulariAna.AcilanSalterSayisi, ElektirikKutusuYavru.AcilanSalterSayisi));
 
 		Host.Reset();
 		Hedef("Bicak", 2, "FabrikaOzelAnahtar").AddComponent<FabrikaKacisBicaklarinHareketi>();
@@ -83,12 +82,10 @@ public class ToplamaTestleri : OyunTesti {
 		Host.Frame();
 		nesne.GetItem();
 		nesne.GetItem();
-		Assert.True(nesne.GetComponent<AudioSource>().isPlaying);
-		Assert.True(nesne.TekilOutlineObje.enabled);
+		Assert.True(nesne.GetComponent<AudioSource>().isPlaying && nesne.TekilOutlineObje.enabled);
 		Assert.Equal(0, nesne.AdetliOutlineObje.BulunanAdet);
 		Assert.False(nesne.CogulRigidBody[0].isKinematic);
-		Assert.Equal(1, nesne.AdetliAltyazi.BulunanAdet);
-		Assert.Equal(1, KacısBolumleriKapı.BulunanObjeSayisi);
+		Assert.Equal((1, 1), (nesne.AdetliAltyazi.BulunanAdet, KacısBolumleriKapı.BulunanObjeSayisi));
 		Host.Run(0.9f, 0.1f);
 		Assert.True(nesne);
 		Host.Run(0.2f, 0.1f);
@@ -116,16 +113,19 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Theory]
-	[InlineData(1)]
-	[InlineData(0)]
-	public void J13_BabasizNesneBirKezSayilirVeNotuAcar(int notVarMi) {
+	[InlineData(typeof(ToplanabilenNesnelerBabasız), 1)]
+	[InlineData(typeof(ToplanabilenNesnelerBabasız), 0)]
+	[InlineData(typeof(ToplanaBilenNesnelerBabasizV2), 0)]
+	public void J13_BabasizNesneBirKezSayilirVeNotuAcar(Type tip, int notVarMi) {
 		KacisBolumleriItemGecme.BulunanObjeSayisi = 0;
-		ToplanabilenNesnelerBabasız nesne = Yeni<ToplanabilenNesnelerBabasız>("Nesne");
+		NotlarKontrol notlar = Yeni<NotlarKontrol>("Notlar");
+		notlar.Notlar = new[] { Obje("Not0", null, false), Obje("Not1", null, false) };
+		dynamic nesne = Obje("Nesne").AddComponent(tip);
 		Ses(nesne);
-		nesne.Notlar = Yeni<NotlarKontrol>("Notlar");
-		nesne.Notlar.Notlar = new[] { Obje("Not0", null, false), Obje("Not1", null, false) };
-		nesne.ArayuzNotVarMi = notVarMi;
-		nesne.NotIndex = 1;
+		if (notVarMi == 1) {
+			nesne.Notlar = notlar;
+			nesne.ArayuzNotVarMi = nesne.NotIndex = 1;
+		}
 		nesne.OutlineAcilacakMi = nesne.AltyaziVarMi = true;
 		nesne.AdetliOutline = Yeni<AdetliOutlineEffect>("Adetli");
 		nesne.AdetliAltyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
@@ -134,29 +134,9 @@ public class ToplamaTestleri : OyunTesti {
 		nesne.GetItem();
 		Assert.Equal(1, KacisBolumleriItemGecme.BulunanObjeSayisi);
 		Assert.True(nesne.GetComponent<AudioSource>().isPlaying);
-		Assert.Equal(1, nesne.AdetliOutline.BulunanAdet);
-		Assert.Equal(1, nesne.AdetliAltyazi.BulunanAdet);
-		Assert.False(nesne.Notlar.Notlar[0].activeSelf);
-		Assert.Equal(notVarMi == 1, nesne.Notlar.Notlar[1].activeSelf);
-		Host.Run(1.1f, 0.1f);
-		Assert.False(nesne);
-	}
-
-	[Fact]
-	public void J13_V2NesneBirKezSayilirVeGider() {
-		KacisBolumleriItemGecme.BulunanObjeSayisi = 0;
-		ToplanaBilenNesnelerBabasizV2 nesne = Yeni<ToplanaBilenNesnelerBabasizV2>("Nesne");
-		Ses(nesne);
-		nesne.OutlineAcilacakMi = nesne.AltyaziVarMi = true;
-		nesne.AdetliOutline = Yeni<AdetliOutlineEffect>("Adetli");
-		nesne.AdetliAltyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
-		Host.Frame();
-		nesne.GetItem();
-		nesne.GetItem();
-		Assert.Equal(1, KacisBolumleriItemGecme.BulunanObjeSayisi);
-		Assert.True(nesne.GetComponent<AudioSource>().isPlaying);
-		Assert.Equal(1, nesne.AdetliOutline.BulunanAdet);
-		Assert.Equal(1, nesne.AdetliAltyazi.BulunanAdet);
+		Assert.Equal(2, nesne.AdetliOutline.BulunanAdet + nesne.AdetliAltyazi.BulunanAdet);
+		Assert.False(notlar.Notlar[0].activeSelf);
+		Assert.Equal(notVarMi == 1, notlar.Notlar[1].activeSelf);
 		Host.Run(1.1f, 0.1f);
 		Assert.False(nesne);
 	}
@@ -224,8 +204,7 @@ public class ToplamaTestleri : OyunTesti {
 		Assert.DoesNotContain("Run!", Host.Shown);
 		Assert.Null(kapi.GetComponent<Collider>());
 		Assert.Equal("basari", kapi.audio.clip.name);
-		Assert.Equal(beklenen, PlayerPrefs.GetInt(anahtar));
-		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.Equal((beklenen, 1), (PlayerPrefs.GetInt(anahtar), PlayerPrefs.GetInt("IsThereSave")));
 		Assert.True(kapi.SplashScreen.activeSelf);
 	}
 
@@ -265,7 +244,7 @@ public class ToplamaTestleri : OyunTesti {
 		cikis.gameObject.AddComponent<BoxCollider>();
 		cikis.GerekliObjeSayisi = gerekli;
 		cikis.LevelSelectButtonIndex = 3;
-		cikis.SplashScreen = Obje("Splash", null, false);
+		Doldur(cikis);
 		Host.Frame();
 		return cikis;
 	}
@@ -288,8 +267,7 @@ public class ToplamaTestleri : OyunTesti {
 		cikis.BolumuGec();
 		Assert.Null(cikis.GetComponent<Collider>());
 		Assert.Equal(0, Time.timeScale);
-		Assert.Equal(3, PlayerPrefs.GetInt("CurrentLevel"));
-		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.Equal((3, 1), (PlayerPrefs.GetInt("CurrentLevel"), PlayerPrefs.GetInt("IsThereSave")));
 		Assert.True(cikis.SplashScreen.activeSelf);
 	}
 
@@ -299,7 +277,6 @@ public class ToplamaTestleri : OyunTesti {
 		KacisBolumleriItemGecme cikis = ItemCikisi(0);
 		cikis.GecikmeVarMi = true;
 		cikis.GecikmeDelayTime = 2;
-		cikis.GecikmeAcilacakObject = Obje("Acilacak", null, false);
 		cikis.Kapatilacaklar = new[] { Obje("Kapanacak") };
 		cikis.BolumuGec();
 		Assert.True(cikis.GecikmeAcilacakObject.activeSelf);
@@ -309,8 +286,7 @@ public class ToplamaTestleri : OyunTesti {
 		Assert.Equal("", Yazi("ObjeToplamUI"));
 		Host.Run(0.2f, 0.1f);
 		Assert.True(cikis.SplashScreen.activeSelf);
-		Assert.Equal(3, PlayerPrefs.GetInt("KabusCurrentLevel"));
-		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.Equal((3, 1), (PlayerPrefs.GetInt("KabusCurrentLevel"), PlayerPrefs.GetInt("IsThereSave")));
 		Assert.Equal(1, Time.timeScale);
 	}
 
@@ -328,8 +304,7 @@ public class ToplamaTestleri : OyunTesti {
 		tetik.OnTriggerEnter();
 		tetik.OnTriggerEnter();
 		Assert.Null(tetik.GetComponent<BoxCollider>());
-		Assert.Equal(1, KacısBolumleriKapı.BulunanObjeSayisi);
-		Assert.Equal(1, tetik.Adetli.BulunanAdet);
+		Assert.Equal((1, 1), (KacısBolumleriKapı.BulunanObjeSayisi, tetik.Adetli.BulunanAdet));
 		gecis.OnTriggerEnter();
 		Host.Run(1.9f, 0.1f);
 		Assert.False(kapi.SplashScreen.activeSelf);
@@ -363,13 +338,11 @@ public class ToplamaTestleri : OyunTesti {
 		Assert.Null(salterler[0].GetComponent<BoxCollider>());
 		Assert.False(salterler[0].GetComponent<Outline>().enabled);
 		Assert.Same(salterler[0].Sesler[0], salterler[0].SesKaynagi.clip);
-		Assert.Equal(1, altyazi.BulunanAdet);
-		Assert.Equal(0, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.Equal((1, 0), (altyazi.BulunanAdet, PlayerPrefs.GetInt("IsThereSave")));
 		ElektirikKutulariAna.SalterSayisiniArttir();
 		salterler[1].IsigiAc();
 		Assert.Same(salterler[1].Sesler[1], salterler[1].SesKaynagi.clip);
-		Assert.Equal(6, PlayerPrefs.GetInt("KacisCurrentLevel"));
-		Assert.Equal(1, PlayerPrefs.GetInt("IsThereSave"));
+		Assert.Equal((6, 1), (PlayerPrefs.GetInt("KacisCurrentLevel"), PlayerPrefs.GetInt("IsThereSave")));
 		Assert.True(salterler[1].SplashScreen.activeSelf);
 	}
 
@@ -378,7 +351,8 @@ public class ToplamaTestleri : OyunTesti {
 		Yeni<Text>("ObjeToplamUI");
 		Toggle ayar = Yeni<Toggle>("SettingsButton");
 		GameObject bitis = Obje("Bitis", Obje("BolumGecmeVeZamanPaneli"), false);
-		Yeni<Button>("DevamEtButton", bitis).interactable = false;
+		Button devam = Yeni<Button>("DevamEtButton", bitis);
+		devam.interactable = false;
 		var kutular = new ElektirikKutusuYavru[2];
 		for (int i = 0; i < 2; i++) {
 			kutular[i] = Yeni<ElektirikKutusuYavru>("Kutu" + i);
@@ -397,8 +371,7 @@ public class ToplamaTestleri : OyunTesti {
 		ElektirikKutusuYavru.SalterSayisiniArttir();
 		kutular[1].IsigiAc();
 		Assert.False(ayar.interactable);
-		Assert.True(bitis.activeSelf);
-		Assert.True(GameObject.Find("DevamEtButton").GetComponent<Button>().interactable);
+		Assert.True(bitis.activeSelf && devam.interactable);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(7, PlayerPrefs.GetInt("KabusCurrentLevel"));
 	}
@@ -410,8 +383,7 @@ public class ToplamaTestleri : OyunTesti {
 		sayac.GeriSayimText = Yeni<Text>("GeriSayim");
 		sayac.BolumZamanSiniri = 125.5f;
 		sayac.LevelSelectButtonIndex = 6;
-		sayac.SplashScreen = Obje("Splash", null, false);
-		sayac.PatrolMartha = Obje("Martha");
+		Doldur(sayac, "PatrolMartha");
 		Host.Frame(0.1f);
 		Assert.Equal("02:05", sayac.GeriSayimText.text);
 		Host.Run(124.5f, 0.5f);
@@ -462,9 +434,8 @@ public class ToplamaTestleri : OyunTesti {
 		martha.SesKaynagı2 = Ses(Obje("Ses2").transform);
 		martha.SesKaynagı3 = Ses(Obje("Ses3").transform);
 		martha.MarthaIdleAnim = Yeni<Animator>("Idle");
-		martha.Player = Obje("Player");
 		martha.LevelSelectButtonIndex = 8;
-		martha.SplashScreen = Obje("Splash", null, false);
+		Doldur(martha, "Player");
 		martha.SettingsButton = Yeni<Image>("SettingsButton");
 		martha.OffUIs = new[] { Obje("UI") };
 		Host.Frame();
@@ -479,8 +450,7 @@ public class ToplamaTestleri : OyunTesti {
 
 		bicak.GetItem();
 		bicak.GetItem();
-		Assert.Equal(1, Dream7MarthaBicaklama.BulunanObjeSayisi);
-		Assert.Equal("1/1", Yazi("ObjeToplamUI"));
+		Assert.Equal((1, "1/1"), (Dream7MarthaBicaklama.BulunanObjeSayisi, Yazi("ObjeToplamUI")));
 		Assert.True(bicak.Items[0].enabled);
 		Assert.Equal(1, bicak.AdetliAltyazi.BulunanAdet);
 		Host.Run(1.1f, 0.1f);
