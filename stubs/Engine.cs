@@ -52,7 +52,7 @@ namespace UnityEngine
 		public float progress { get { return 0.9f; } }
 	}
 
-	public enum KeyCode { None, Mouse0 }
+	public enum KeyCode { Mouse0 }
 
 	public static class Input
 	{
@@ -77,8 +77,8 @@ namespace UnityEngine
 		public static float volume = 1;
 	}
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+	public enum TextAnchor { MiddleCenter }
+	public enum ScaleMode { StretchToFill }
 
 	public static class GUI
 	{

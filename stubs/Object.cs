@@ -57,7 +57,10 @@ namespace UnityEngine
 				copy.gameObject = go;
 				go.components.Add(copy);
 				map[c] = copy;
-				if (copy is MonoBehaviour m) Host.Register(m);
+				if (copy is MonoBehaviour m) {
+					m.registered = m.awake = m.started = false;
+					Host.Register(m);
+				}
 			}
 			foreach (Transform child in original.transform.children.ToList())
 				Copy(child.gameObject, map).transform.parent = go.transform;
@@ -164,7 +167,7 @@ namespace UnityEngine
 		Transform parentTransform;
 
 		public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
-		public Vector3 localEulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value.x, value.y, value.z); } }
+		public Vector3 localEulerAngles { get { return rotation.eulerAngles; } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
