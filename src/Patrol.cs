@@ -23,13 +23,13 @@ public class Patrol : MonoBehaviour {
 		if (patrolling == false || points.Length == 0) {
 			return;
 		}
-		Vector3 yol = points [destPoint].position - transform.position;
-		float adim = speed * Time.deltaTime;
-		if (yol.magnitude <= adim) {
+		Vector3 toPoint = points [destPoint].position - transform.position;
+		float step = speed * Time.deltaTime;
+		if (toPoint.magnitude <= step) {
 			transform.position = points [destPoint].position;
 			destPoint = (destPoint + 1) % points.Length;
 		} else {
-			transform.position += yol.normalized * adim;
+			transform.position += toPoint.normalized * step;
 		}
 	}
 }
