@@ -14,15 +14,15 @@ public static class Sahneler {
 
 	public static T Yeni<T>(string ad, GameObject ebeveyn = null, bool aktif = true) where T : Component
 	{
-		GameObject obje = new GameObject (ad);
-		if (ebeveyn != null) obje.transform.parent = ebeveyn.transform;
-		obje.SetActive (aktif);
-		return typeof(T) == typeof(Transform) ? obje.GetComponent<T> () : obje.AddComponent<T> ();
+		return Obje (ad, ebeveyn, aktif).AddComponent<T> ();
 	}
 
 	public static GameObject Obje(string ad, GameObject ebeveyn = null, bool aktif = true)
 	{
-		return Yeni<Transform> (ad, ebeveyn, aktif).gameObject;
+		GameObject obje = new GameObject (ad);
+		if (ebeveyn != null) obje.transform.parent = ebeveyn.transform;
+		obje.SetActive (aktif);
+		return obje;
 	}
 
 	static Text[] Yazilar(string ad, int adet, GameObject ebeveyn)

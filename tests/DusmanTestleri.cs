@@ -22,7 +22,7 @@ public class DusmanTestleri : OyunTesti {
 
 	static Patrol Devriye(Component dusman) {
 		Patrol devriye = dusman.gameObject.AddComponent<Patrol>();
-		devriye.points = new[] { Yeni<Transform>("A"), Yeni<Transform>("B") };
+		devriye.points = new[] { Obje("A").transform, Obje("B").transform };
 		devriye.points[0].position = new Vector3(0, 0, 30);
 		devriye.points[1].position = new Vector3(0, 0, 10);
 		return devriye;
@@ -86,7 +86,7 @@ public class DusmanTestleri : OyunTesti {
 		Doldur(yonetici);
 		Blur bulanik = Yeni<Camera>("Kamera", Oyuncu).gameObject.AddComponent<Blur>();
 		bulanik.enabled = false;
-		yonetici.PlayerIsınlanmaNoktası = Yeni<Transform>("Dogus");
+		yonetici.PlayerIsınlanmaNoktası = Obje("Dogus").transform;
 		yonetici.PlayerIsınlanmaNoktası.position = new Vector3(50, 0, 50);
 		yonetici.PlayerIsınlanmaNoktası.rotation = Quaternion.Euler(0, 90, 0);
 		Host.Run(0.2f);

@@ -53,7 +53,7 @@ public class SahneTestleri : OyunTesti {
 		b.AnimTime2 = 3;
 		b.AltyaziZemin = Yeni<AltyazilarZemin>("Zemin");
 		b.AltyaziZemin.BilgisayarNotu = Obje("BilgisayarNotu", null, false);
-		Transform hareket = Yeni<Transform>("Move"), bakis = Yeni<Transform>("Look");
+		Transform hareket = Obje("Move").transform, bakis = Obje("Look").transform;
 		Host.Frame();
 		b.OnTriggerEnter();
 		Assert.True(b.AltyaziZemin.BilgisayarNotu.activeSelf && b.camera2.enabled && b.Kol2.activeSelf);
@@ -110,9 +110,9 @@ public class SahneTestleri : OyunTesti {
 
 	[Fact]
 	public void J34_BaslangicYerleri() {
-		Yeni<Transform>("UstKatKapisiYeri").position = new Vector3(1, 0, 0);
-		Yeni<Transform>("BodrumKapisiYeri").position = new Vector3(2, 0, 0);
-		Yeni<Transform>("DonusBaslangic").position = new Vector3(3, 0, 0);
+		Obje("UstKatKapisiYeri").transform.position = new Vector3(1, 0, 0);
+		Obje("BodrumKapisiYeri").transform.position = new Vector3(2, 0, 0);
+		Obje("DonusBaslangic").transform.position = new Vector3(3, 0, 0);
 		float[] acilar = { 45, 270, 0 };
 		for (int i = 0; i < 3; i++) {
 			PlayerPrefs.SetInt("StartPositionIndex", i);
@@ -164,7 +164,7 @@ public class SahneTestleri : OyunTesti {
 		cikis.maxNumbers = cikis.Spawn = 3;
 		cikis.teleport = new Transform[3];
 		for (int i = 0; i < 3; i++) {
-			cikis.teleport[i] = Yeni<Transform>("Nokta" + i);
+			cikis.teleport[i] = Obje("Nokta" + i).transform;
 			cikis.teleport[i].position = new Vector3(i, 0, 0);
 		}
 		cikis.Cenevar = new[] { Obje("Cenevar") };
