@@ -42,8 +42,8 @@ public class Dream8Manager : MonoBehaviour {
 		// The player is moved while still inactive, before SetActive(true).
 		Player.transform.position = PlayerIsınlanmaNoktası.transform.position;
 		Player.transform.rotation = PlayerIsınlanmaNoktası.transform.rotation;
-		Player.GetComponentInChildren<Camera> ().GetComponent<UnityStandardAssets.ImageEffects.Blur> ().enabled = false;
 		Player.SetActive (true);
+		Player.GetComponentInChildren<Camera> ().GetComponent<UnityStandardAssets.ImageEffects.Blur> ().enabled = false;
 		PlayerEl.SetActive (true);
 		SettingsButton.SetActive (true);
 		Controls.SetActive (true);

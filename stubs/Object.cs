@@ -125,7 +125,7 @@ namespace UnityEngine
 		{
 			T found = GetComponent<T>();
 			foreach (Transform child in transform.children)
-				if (found == null) found = child.gameObject.GetComponentInChildren<T>();
+				if (found == null && child.gameObject.activeInHierarchy) found = child.gameObject.GetComponentInChildren<T>();
 			return found;
 		}
 		public T GetComponentInParent<T>()
