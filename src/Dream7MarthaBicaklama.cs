@@ -56,8 +56,10 @@ public class Dream7MarthaBicaklama : MonoBehaviour {
 			StartCoroutine (Ses3Delay ());
 			StartCoroutine (Ses4Delay ());
 			StartCoroutine (BitisDelay ());
-		} else
+		} else {
 			HataMesajıGoster = true;
+			StartCoroutine (HataMesajıDelay ());
+		}
 	}
 
 	void OnGUI()
@@ -68,9 +70,6 @@ public class Dream7MarthaBicaklama : MonoBehaviour {
 		GUI.skin.label.fontSize = Screen.height/15;
 		if (HataMesajıGoster == true) {
 			GUI.Label (new Rect (Screen.width / 2 - Screen.width / 4, Screen.height / 1.2f - Screen.height / 4, Screen.width / 2, Screen.height / 2), HataMesajı);
-			// OnGUI runs several times per frame, so a new 10 second timer starts on every call
-			// while the message shows; the message hides 10 seconds after the first one ends.
-			StartCoroutine (HataMesajıDelay ());
 		}
 
 	}
@@ -112,8 +111,10 @@ public class Dream7MarthaBicaklama : MonoBehaviour {
 		yield return new WaitForSeconds(12f);
 
 		SplashScreen.SetActive (true);
-		// Overwrites the saved level unconditionally, without comparing to the current value.
-		PlayerPrefs.SetInt ("KabusCurrentLevel", LevelSelectButtonIndex);
+		// The save only moves forward, so replaying an earlier level keeps further progress.
+		if (LevelSelectButtonIndex >= PlayerPrefs.GetInt ("KabusCurrentLevel")) {
+			PlayerPrefs.SetInt ("KabusCurrentLevel", LevelSelectButtonIndex);
+		}
 
 	}
 }

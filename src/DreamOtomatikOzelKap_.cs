@@ -31,8 +31,7 @@ public class DreamOtomatikOzelKapı : MonoBehaviour {
 			// The X of 270 is kept fixed on both targets; only the Y angle changes.
 			Quaternion targetRotation = Quaternion.Euler(270, DoorOpenAngle, 0);
 			transform.localRotation = Quaternion.Slerp(transform.localRotation, targetRotation, smooth * Time.deltaTime);
-			// Exact equality with Slerp may never be reached, so the motion can keep running;
-			// DoorCloseAngle is unused and closing always goes to Y 0.
+			// Exact equality with Slerp may never be reached, so the motion can keep running.
 			if (transform.localRotation == Quaternion.Euler(270, DoorOpenAngle, 0))
 			{
 				Birkez = false;
@@ -40,9 +39,9 @@ public class DreamOtomatikOzelKapı : MonoBehaviour {
 		}
 		else if(Acik == false && Birkez == true)
 		{
-			Quaternion targetRotation = Quaternion.Euler(270, 0, 0);
+			Quaternion targetRotation = Quaternion.Euler(270, DoorCloseAngle, 0);
 			transform.localRotation = Quaternion.Slerp(transform.localRotation, targetRotation, smooth * Time.deltaTime);
-			if (transform.localRotation == Quaternion.Euler(270, 0, 0))
+			if (transform.localRotation == Quaternion.Euler(270, DoorCloseAngle, 0))
 			{
 				Birkez = false;
 			}

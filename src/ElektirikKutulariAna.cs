@@ -118,9 +118,8 @@ public class ElektirikKutulariAna : MonoBehaviour {
 
 	void Update()
 	{
-		// The label stops updating once the count reaches the target, so it never shows the final
-		// full value here.
-		if (AcilanSalterSayisi < GerekliSalterSayisi && ObjeToplamUI != null) {
+		// The label stops updating once the count passes the target.
+		if (AcilanSalterSayisi <= GerekliSalterSayisi && ObjeToplamUI != null) {
 			ObjeToplamUI.text = AcilanSalterSayisi.ToString () + "/" + GerekliSalterSayisi.ToString (); 
 		}
 	}

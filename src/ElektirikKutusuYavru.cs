@@ -45,7 +45,10 @@ public class ElektirikKutusuYavru : MonoBehaviour {
 			DevamButtonu.interactable = true;
 			// Pausing time also stops the chase scripts, which require timeScale 1.
 			Time.timeScale = 0f;
-			PlayerPrefs.SetInt ("KabusCurrentLevel",LevelSelectButtonIndex);
+			// The save only moves forward, so replaying an earlier level keeps further progress.
+			if (LevelSelectButtonIndex >= PlayerPrefs.GetInt ("KabusCurrentLevel")) {
+				PlayerPrefs.SetInt ("KabusCurrentLevel",LevelSelectButtonIndex);
+			}
 		}
 		// The label freezes once the count goes past the target.
 		if (AcilanSalterSayisi <= GerekliSalterSayisi) {

@@ -36,9 +36,10 @@ public class FollowPlayer : MonoBehaviour {
 			{transform.Translate(0,0,-Speed);}
 		}
 
-		// Yaw difference offset by 180; values between 140 and 220 mean the two face each other
-		// within about 40 degrees.
+		// Yaw difference offset by 180 and brought into 0-360; values between 140 and 220 mean the
+		// two face each other within about 40 degrees.
 		AngleDiffrence = -(transform.localEulerAngles.y - 180 - Player.transform.localEulerAngles.y);
+		AngleDiffrence = (AngleDiffrence + 360) % 360;
 		// TekCıglık makes the scream fire only once per object lifetime.
 		if (AngleDiffrence <= 220 && AngleDiffrence >= 140 && TekCıglık == false) {
 			Animator_.enabled = true;

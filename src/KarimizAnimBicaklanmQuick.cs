@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 /// <summary>
-/// Struggle sequence: the player has 5 seconds to tap the screen exactly 18 times to escape,
+/// Struggle sequence: the player has 5 seconds to tap the screen 18 times to escape,
 /// otherwise the death animation and panel follow.
 /// </summary>
 public class KarimizAnimBicaklanmQuick : MonoBehaviour {
@@ -73,9 +73,6 @@ public class KarimizAnimBicaklanmQuick : MonoBehaviour {
 			// Label rect sized for 1920x1080 ratios, centred on screen.
 			GUI.Label(new Rect((Screen.width / 2 - Screen.width / 38.4f),(Screen.height / 2 - Screen.height / 43.2f), Screen.width/19.2f, Screen.height/21.6f), DieNote, LabelGuiStyle);
 			SettingButton.GetComponent<Image>().enabled = false;
-			// Called on each OnGUI pass while Die is set; timers overlap until the first one
-			// clears Die.
-			StartCoroutine (Delay());
 		}
 	}
 	
@@ -85,9 +82,8 @@ public class KarimizAnimBicaklanmQuick : MonoBehaviour {
 		if (Trigger == true) {
 
 			timeLeft -= Time.deltaTime;//Buda oyun ekranında cıkan seyler
-			// Needs exactly 18 taps; a 19th tap before the check skips escape, and failure then
-			// needs fewer than 18, so nothing happens.
-			if (Counter == 18 && timeLeft > 0) {
+			// Taps that push the count past 18 within one frame still escape.
+			if (Counter >= 18 && timeLeft > 0) {
 				BogusmaItem.SetActive (false);
 				BogusmaAnim.enabled = false;
 				KurtulmaItem.SetActive (true);
@@ -103,6 +99,7 @@ public class KarimizAnimBicaklanmQuick : MonoBehaviour {
 				OlmeAnim.enabled = true;
 				Trigger = false;
 				Die = true;
+				StartCoroutine (Delay());
 			}//Buda oyun ekranında cıkan seyler
 
 		}

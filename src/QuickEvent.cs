@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Tap-fast struggle: the player has 5 seconds to reach exactly 12 taps. Hitting 12 plays the
+/// Tap-fast struggle: the player has 5 seconds to reach 12 taps. Reaching 12 plays the
 /// escape animation; running out of time first plays the death animation and then the death panel.
 /// </summary>
 public class QuickEvent : MonoBehaviour {
@@ -75,19 +75,14 @@ public class QuickEvent : MonoBehaviour {
                 new Rect(Screen.width/2 - (Screen.width/38.4f), Screen.height/2 - (Screen.height/43.2f),
                     Screen.width/19.2f, Screen.height/21.6f), DieNote, LabelGuiStyle);
             SettingButton.GetComponent<Image>().enabled = false;
-            // A Delay coroutine starts on every OnGUI call while Die is true, so the panel setup
-            // can run several times.
-            StartCoroutine(Delay());
         }
     }
 
     private void Update() {
         if (Trigger == true) {
             timeLeft -= Time.deltaTime;
-            // This checks Counter == 12 exactly. Taps that push the count past 12 within the same
-            // frame would skip escape, and the death branch then needs Counter < 12, so neither
-            // fires.
-            if (Counter == 12 && timeLeft > 0) {
+            // Taps that push the count past 12 within one frame still escape.
+            if (Counter >= 12 && timeLeft > 0) {
                 BogusmaItem.SetActive(false);
                 BogusmaAnim.enabled = false;
 
@@ -110,6 +105,7 @@ public class QuickEvent : MonoBehaviour {
                 OlmeAnim.enabled = true;
                 Trigger = false;
                 Die = true;
+                StartCoroutine(Delay());
             }
         }
     }

@@ -54,8 +54,8 @@ public class SettingPrefs : MonoBehaviour {
 		KacisCurrentLevel = PlayerPrefs.GetInt("KacisCurrentLevel");
 		IsThereSave = PlayerPrefs.GetInt ("IsThereSave");
 		///Dil Secimi
-		if (PlayerPrefs.GetString ("Language") != null) {
-			Dil = PlayerPrefs.GetString ("Dil");
+		if (PlayerPrefs.GetString ("Language") != "") {
+			Dil = PlayerPrefs.GetString ("Language");
 		} else {
 			PlayerPrefs.SetString ("Language", Dil);
 		} 

@@ -23,7 +23,9 @@ public class ToplanabilenNesneler : MonoBehaviour {
     public bool AltyaziVarMi;
     public AdetliAltyaziTetik AdetliAltyazi;
     public void GetItem() {
-        if (Bikere == false)
+        // An item inside counts only while the parent's NesnelerinHareketi is open; a pickup while
+        // it is closed does nothing, so the item can be picked up once it opens.
+        if (Bikere == false && Babası.GetComponentInParent<NesnelerinHareketi>().open == true)
         {
             Bikere = true;
             Check = true;
@@ -69,9 +71,7 @@ public class ToplanabilenNesneler : MonoBehaviour {
             {
                 AdetliAltyazi.AdetArttır();
             }
-            // The item counts toward the found total and is destroyed only if the parent's
-            // NesnelerinHareketi is open. Otherwise it stays in the scene and cannot be picked up
-            // again.
+            // The item counts toward the found total and is destroyed after its sound.
             if (Check == true && Babası.GetComponentInParent<NesnelerinHareketi>().open==true)
             {
                 KacısBolumleriKapı.BulunanObjeSayisiniArttir();

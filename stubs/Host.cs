@@ -20,7 +20,8 @@ namespace UnityEngine
 		static string loadName;
 		internal static double now;
 		internal static int frameCount;
-		internal static Rect? click, nextClick;
+		internal static Rect? click;
+		static List<Rect> nextClicks = new List<Rect>();
 		internal static System.Random random = new System.Random(1);
 
 		/// <summary>The texts that GUI.Label and GUI.Button drew in the last frame.</summary>
@@ -33,7 +34,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			objects.Clear(); behaviours.Clear(); pending.Clear(); coroutines.Clear(); loads.Clear(); scenes.Clear();
-			loadIndex = null; loadName = null; now = 0; frameCount = 0; click = nextClick = null;
+			loadIndex = null; loadName = null; now = 0; frameCount = 0; click = null; nextClicks.Clear();
 			Shown.Clear(); Drawn.Clear(); Log.Clear();
 			random = new System.Random(1);
 			Time.timeScale = 1; Time.deltaTime = 0;
@@ -51,8 +52,8 @@ namespace UnityEngine
 			scenes[index] = new KeyValuePair<string, Action>(name, build);
 		}
 
-		/// <summary>A left click at a point of the screen (GUI coordinates, y from the top) in the next frame.</summary>
-		public static void Click(float x, float y) { nextClick = new Rect(x, y, 0, 0); }
+		/// <summary>A left click at a point of the screen (GUI coordinates, y from the top) in the next frame; several add up.</summary>
+		public static void Click(float x, float y) { nextClicks.Add(new Rect(x, y, 0, 0)); }
 
 		public static void Run(float seconds, float step = 0.02f)
 		{
@@ -64,8 +65,9 @@ namespace UnityEngine
 			frameCount++;
 			Time.deltaTime = seconds * Time.timeScale;
 			now += Time.deltaTime;
-			click = nextClick;
-			nextClick = null;
+			List<Rect> clicks = nextClicks.ToList();
+			nextClicks.Clear();
+			click = clicks.Count > 0 ? clicks[0] : (Rect?)null;
 			foreach (MonoBehaviour m in pending.ToList()) {
 				pending.Remove(m);
 				m.registered = true;
@@ -77,10 +79,14 @@ namespace UnityEngine
 				if (Live(m) && m.started) Call(m, "Update");
 			foreach (Coroutine c in coroutines.ToList())
 				if (coroutines.Contains(c) && c.frame < frameCount && now >= c.until - 1e-5) Step(c);
-			Shown.Clear();
-			Drawn.Clear();
-			foreach (MonoBehaviour m in behaviours.ToList())
-				if (Live(m) && m.started) Call(m, "OnGUI");
+			// As Unity, OnGUI runs once for each click of the frame; what the last run draws is shown.
+			for (int i = 0; i < Math.Max(1, clicks.Count); i++) {
+				if (i > 0) click = clicks[i];
+				Shown.Clear();
+				Drawn.Clear();
+				foreach (MonoBehaviour m in behaviours.ToList())
+					if (Live(m) && m.started) Call(m, "OnGUI");
+			}
 			click = null;
 			AsyncOperation load = loads.FirstOrDefault(o => o.allowSceneActivation);
 			if (load != null) loadIndex = load.level;

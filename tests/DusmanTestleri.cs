@@ -128,8 +128,9 @@ public class DusmanTestleri : OyunTesti {
 	public void J29_TakipciYuzYuzeGelinceBirKezCiglikAtar() {
 		FollowPlayer takipci = Dusman<FollowPlayer>(6);
 		takipci.FollowDistance = 2;
-		takipci.transform.rotation = Quaternion.Euler(0, 90, 0);
+		takipci.transform.rotation = Quaternion.Euler(0, 40, 0);
 		takipci.GetComponent<Animator>().enabled = false;
+		Oyuncu.transform.rotation = Quaternion.Euler(0, 355, 0);
 		Host.Run(1);
 		Assert.Equal(6, takipci.transform.position.z);
 		Assert.False(takipci.GetComponent<Animator>().enabled);
@@ -151,7 +152,7 @@ public class DusmanTestleri : OyunTesti {
 	}
 
 	[Theory]
-	[InlineData(typeof(QuickEvent), 12, 12)]
+	[InlineData(typeof(QuickEvent), 12, 13)]
 	[InlineData(typeof(QuickEvent), 12, 11)]
 	[InlineData(typeof(KarimizAnimBicaklanmQuick), 18, 18)]
 	[InlineData(typeof(KarimizAnimBicaklanmQuick), 18, 17)]
@@ -175,9 +176,9 @@ public class DusmanTestleri : OyunTesti {
 		Assert.False(b.Controls.activeSelf || b.player.activeSelf);
 		for (int i = 0; i <= tik; i++) {
 			if (i < tik) Host.Click(960, 540);
-			Host.Frame(0.1f);
+			if (i != 11 || tik <= gerekli) Host.Frame(0.1f);
 		}
-		if (tik == gerekli) {
+		if (tik >= gerekli) {
 			Assert.True(b.KurtulmaItem.activeSelf && b.KurtulmaAnim.enabled);
 			Assert.False(b.BogusmaItem.activeSelf || b.BogusmaAnim.enabled);
 			Host.Run(1.1f, 0.1f);

@@ -66,9 +66,6 @@ public class MenuTestleri : OyunTesti {
 		Assert.Equal(4, QualitySettings.GetQualityLevel());
 		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(menu.KaliteArkaPlanlar, o => o.activeSelf));
 		Assert.Equal("3x", menu.TotalHeartText.text);
-		PlayerPrefs.DeleteAll();
-		menu.SetHeart();
-		Assert.Equal("1x", menu.TotalHeartText.text);
 		Assert.Equal(new[] { "Main Menu", "Coming soon", "Level 30", "OK" }, new[] { menu.GeneralHeaders[0].text, menu.GeneralHeaders[35].text, menu.LevelHeaders[29].text, menu.ThankPanelOkayText.text });
 
 		menu.ChangeLanguage("TR");

@@ -105,7 +105,6 @@ public class SahneTestleri : OyunTesti {
 		Assert.False(isiklar.Lights[0].activeSelf || isiklar.Lights[1].activeSelf);
 		Host.Run(2.2f, 0.1f);
 		Assert.True(isiklar.Lights[0].activeSelf && isiklar.Lights[1].activeSelf);
-		Host.Run(2, 0.1f);
 	}
 
 	[Fact]

@@ -34,7 +34,7 @@ public class ToplamaTestleri : OyunTesti {
 			Host.Reset();
 			Yeni<Text>("ObjeToplamUI");
 			GameObject hedef = Hedef("Hedef");
-			hedef.AddComponent<NesnelerinHareketi>();
+			hedef.AddComponent<NesnelerinHareketi>().open = true;
 			hedef.AddComponent<Outline>();
 			Component c = hedef.AddComponent(tipler[tip]);
 			if (c is ToplanabilenNesneler n) n.Babası = hedef;
@@ -95,7 +95,7 @@ public class ToplamaTestleri : OyunTesti {
 	[Fact]
 	public void J12_OutlineDallariVeKapaliDolap() {
 		KacısBolumleriKapı.BulunanObjeSayisi = 0;
-		ToplanabilenNesneler tekil = DolaptakiNesne(false), adetli = DolaptakiNesne(false), cogul = DolaptakiNesne(false);
+		ToplanabilenNesneler tekil = DolaptakiNesne(true), adetli = DolaptakiNesne(true), cogul = DolaptakiNesne(false);
 		tekil.TekilOutlineAcilacakMi = adetli.AdetliOutlineAcilacakMi = cogul.CogulOutlineAcilacakMi = true;
 		tekil.TekilOutlineObje = Cizgi(true);
 		adetli.AdetliOutlineObje = Yeni<AdetliOutlineEffect>("Adetli");
@@ -104,12 +104,12 @@ public class ToplamaTestleri : OyunTesti {
 		tekil.GetItem();
 		adetli.GetItem();
 		cogul.GetItem();
-		Assert.False(tekil.TekilOutlineObje.enabled);
+		Assert.False(tekil.TekilOutlineObje.enabled || cogul.CogulOutlineObje[0].enabled);
 		Assert.Equal(1, adetli.AdetliOutlineObje.BulunanAdet);
+		cogul.GetComponentInParent<NesnelerinHareketi>().open = true;
+		cogul.GetItem();
 		Assert.True(cogul.CogulOutlineObje[0].enabled && cogul.CogulOutlineObje[1].enabled);
-		Host.Run(2);
-		Assert.Equal(0, KacısBolumleriKapı.BulunanObjeSayisi);
-		Assert.True(tekil && adetli && cogul);
+		Assert.Equal(3, KacısBolumleriKapı.BulunanObjeSayisi);
 	}
 
 	[Theory]
@@ -346,8 +346,11 @@ public class ToplamaTestleri : OyunTesti {
 		Assert.True(salterler[1].SplashScreen.activeSelf);
 	}
 
-	[Fact]
-	public void J19_SigortaKutulariTamSayidaBolumuBitirir() {
+	[Theory]
+	[InlineData(0, 7)]
+	[InlineData(9, 9)]
+	public void J19_SigortaKutulariTamSayidaBolumuBitirir(int kayitli, int beklenen) {
+		PlayerPrefs.SetInt("KabusCurrentLevel", kayitli);
 		Yeni<Text>("ObjeToplamUI");
 		Toggle ayar = Yeni<Toggle>("SettingsButton");
 		GameObject bitis = Obje("Bitis", Obje("BolumGecmeVeZamanPaneli"), false);
@@ -373,7 +376,7 @@ public class ToplamaTestleri : OyunTesti {
 		Assert.False(ayar.interactable);
 		Assert.True(bitis.activeSelf && devam.interactable);
 		Assert.Equal(0, Time.timeScale);
-		Assert.Equal(7, PlayerPrefs.GetInt("KabusCurrentLevel"));
+		Assert.Equal(beklenen, PlayerPrefs.GetInt("KabusCurrentLevel"));
 	}
 
 	[Fact]
