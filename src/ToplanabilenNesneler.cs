@@ -72,7 +72,7 @@ public class ToplanabilenNesneler : MonoBehaviour {
                 AdetliAltyazi.AdetArttır();
             }
             // The item counts toward the found total and is destroyed after its sound.
-            if (Check == true && Babası.GetComponentInParent<NesnelerinHareketi>().open==true)
+            if (Check == true)
             {
                 KacısBolumleriKapı.BulunanObjeSayisiniArttir();
                 StartCoroutine(Delay());
