@@ -31,7 +31,7 @@ public class DusmanTestleri : OyunTesti {
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
-	public void J26_KovalayanDusmanYakalarVeDevriyeyeDoner(bool ozelGecis) {
+	public void KovalayanDusmanYakalarVeDevriyeyeDoner(bool ozelGecis) {
 		PlayerSeekAndAttack dusman = Dusman<PlayerSeekAndAttack>(12);
 		Devriye(dusman);
 		dusman.ChaseAudioSource = Ses(Obje("Kovalama").transform);
@@ -75,7 +75,7 @@ public class DusmanTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J27_Ruya8DusmaniYakalarVeOyuncuDogar() {
+	public void Ruya8DusmaniYakalarVeOyuncuDogar() {
 		Dream8OzelPlayerSeekAndAttack dusman = Dusman<Dream8OzelPlayerSeekAndAttack>(3);
 		Devriye(dusman);
 		Doldur(dusman, "SettingButton", "Controls");
@@ -103,7 +103,7 @@ public class DusmanTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J28_BuyuyenTakipciBuyuyupKovalarVeOldurur() {
+	public void BuyuyenTakipciBuyuyupKovalarVeOldurur() {
 		DreamAraziTakipSaldırı dusman = Dusman<DreamAraziTakipSaldırı>(3);
 		dusman.DeadPanel = OlumPaneli();
 		Doldur(dusman, "SettingButton", "Controls");
@@ -125,7 +125,7 @@ public class DusmanTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J29_TakipciYuzYuzeGelinceBirKezCiglikAtar() {
+	public void TakipciYuzYuzeGelinceBirKezCiglikAtar() {
 		FollowPlayer takipci = Dusman<FollowPlayer>(6);
 		takipci.FollowDistance = 2;
 		takipci.transform.rotation = Quaternion.Euler(0, 40, 0);
@@ -156,7 +156,7 @@ public class DusmanTestleri : OyunTesti {
 	[InlineData(typeof(QuickEvent), 12, 11)]
 	[InlineData(typeof(KarimizAnimBicaklanmQuick), 18, 18)]
 	[InlineData(typeof(KarimizAnimBicaklanmQuick), 18, 17)]
-	public void J30_BogusmaYeterinceTiklanincaKurtulurYoksaOlur(System.Type tip, int gerekli, int tik) {
+	public void BogusmaYeterinceTiklanincaKurtulurYoksaOlur(System.Type tip, int gerekli, int tik) {
 		dynamic b = Obje("Bogusma").AddComponent(tip);
 		b.gameObject.AddComponent<BoxCollider>();
 		b.BogusmaAnim = Anim("BogusmaAnim");

@@ -4,7 +4,7 @@ using Xunit;
 
 public class MenuTestleri : OyunTesti {
 	[Fact]
-	public void J1_IlkAcilisVarsayilanlariYazarVePaneliGosterir() {
+	public void IlkAcilisVarsayilanlariYazarVePaneliGosterir() {
 		FirstOpen ilk = MenuAc();
 		Assert.False(ilk.MainCamera.activeSelf || ilk.MainCanvas[0].activeSelf);
 		Assert.True(ilk.FirstOpenPanel.activeSelf && ilk.FirstOpenCamera.activeSelf);
@@ -32,7 +32,7 @@ public class MenuTestleri : OyunTesti {
 	[Theory]
 	[InlineData(5f, 3, 12, 35f, 1, 0, 0)]
 	[InlineData(40f, 3, 5, 40f, 3, 5, 4)]
-	public void J1_SonrakiAcilisBozukKayitlariOnarir(float hassasiyet, int kalp, int kabus, float yeniHassasiyet, int yeniKalp, int yeniKabus, int yeniKacis) {
+	public void SonrakiAcilisBozukKayitlariOnarir(float hassasiyet, int kalp, int kabus, float yeniHassasiyet, int yeniKalp, int yeniKabus, int yeniKacis) {
 		PlayerPrefs.SetInt("FirstOpen", 1);
 		PlayerPrefs.SetFloat("ControlSensivity", hassasiyet);
 		PlayerPrefs.SetInt("TotalHeart", kalp);
@@ -54,7 +54,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J2_AnaMenuKayitliIlerlemeyleKilitAcarVeCevirir() {
+	public void AnaMenuKayitliIlerlemeyleKilitAcarVeCevirir() {
 		PlayerPrefs.SetInt("KabusCurrentLevel", 3);
 		PlayerPrefs.SetInt("QualityLevelIndex", 4);
 		SettingPrefs menu = AnaMenuAc(3);
@@ -80,14 +80,14 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J3_YeniOyunKayitYoksaBolum1iYukler() {
+	public void YeniOyunKayitYoksaBolum1iYukler() {
 		AnaMenuAc(1).NewGameButtonBehavior();
 		Host.Frame();
 		Assert.Equal("Level1", Application.loadedLevelName);
 	}
 
 	[Fact]
-	public void J3_YeniOyunKayitVarsaOnayMenusunuAcar() {
+	public void YeniOyunKayitVarsaOnayMenusunuAcar() {
 		PlayerPrefs.SetInt("IsThereSave", 1);
 		AnaMenuAc(1).NewGameButtonBehavior();
 		Assert.True(GameObject.Find("NewGameMenu").GetComponent<Animator>().GetBool("IsOpen"));
@@ -97,7 +97,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J4_OdulluVideoKalpEklerTesekkurPaneliniAcar() {
+	public void OdulluVideoKalpEklerTesekkurPaneliniAcar() {
 		SettingPrefs menu = AnaMenuAc(1);
 		PlayerPrefs.DeleteAll();
 		GameObject.Find("Reklamlar").GetComponent<TumReklamlarınKombini>().ShowMainMenuRewardedVideo();
@@ -109,7 +109,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J5_YuklemeEkraniBekleyipCubuguDoldururVeSonrakiBolumuYukler() {
+	public void YuklemeEkraniBekleyipCubuguDoldururVeSonrakiBolumuYukler() {
 		Yeni<Text>("ObjeToplamUI");
 		Obje("SettingsButton");
 		Yeni<Text>("LoadingText");
@@ -131,7 +131,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J6_SahneYuklemeVeYenidenBaslatma() {
+	public void SahneYuklemeVeYenidenBaslatma() {
 		Sahneler.Kaydet();
 		Yeni<SceneManager>("Sahne").SceneLoad("Level1");
 		Host.Frame();
@@ -146,7 +146,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J7_DuraklatmaZamaniVeSesiKesipGeriVerir() {
+	public void DuraklatmaZamaniVeSesiKesipGeriVerir() {
 		Time.timeScale = 0.3f;
 		AudioListener.volume = 0.2f;
 		InGameMenu menu = Yeni<InGameMenu>("InGameMenu");
@@ -160,7 +160,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J8_KaliteButonlari() {
+	public void KaliteButonlari() {
 		SetQuality kalite = Yeni<SetQuality>("Kalite");
 		kalite.SetMedium();
 		Assert.Equal(3, QualitySettings.GetQualityLevel());
@@ -171,7 +171,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J9_SosyalPanelAcilipKapanir() {
+	public void SosyalPanelAcilipKapanir() {
 		SocialMenu sosyal = Yeni<SocialMenu>("Sosyal");
 		sosyal.anim = sosyal.gameObject.AddComponent<Animator>();
 		sosyal.ChangeStatus();
@@ -181,7 +181,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J10_BitisVideosundanSonraMenuCevrilmisAcilir() {
+	public void BitisVideosundanSonraMenuCevrilmisAcilir() {
 		Application.LoadLevel(10);
 		Host.Frame();
 		TasvirScript tasvir = Yeni<TasvirScript>("Tasvir");
@@ -206,7 +206,7 @@ public class MenuTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J41_DilIngilizceBaslarCevirirVeGeriDuser() {
+	public void DilIngilizceBaslarCevirirVeGeriDuser() {
 		Assert.Equal("OK", Language.Get("Ok_Note"));
 		Language.SwitchLanguage("tr");
 		Assert.Equal(("TR", "Tamam"), (Language.CurrentLanguage(), Language.Get("Ok_Note")));

@@ -6,7 +6,7 @@ using Xunit;
 
 public class SahneTestleri : OyunTesti {
 	[Fact]
-	public void J31_KurtarmaSonuSirayla() {
+	public void KurtarmaSonuSirayla() {
 		KarımızKurtarmaAnimControl k = Yeni<KarımızKurtarmaAnimControl>("Kurtarma");
 		k.gameObject.AddComponent<BoxCollider>();
 		k.PlayerCam = Yeni<OutlineEffect>("PlayerCam").gameObject;
@@ -41,7 +41,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J32_BilgisayarSahnesiKameraDegistirirVeGeriDoner() {
+	public void BilgisayarSahnesiKameraDegistirirVeGeriDoner() {
 		BilgisayarTetikler b = Yeni<BilgisayarTetikler>("Bilgisayar");
 		b.gameObject.AddComponent<BoxCollider>();
 		b.camera1 = Yeni<Camera>("Kamera1");
@@ -70,7 +70,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J33_BasitTetikler() {
+	public void BasitTetikler() {
 		Trigger tetik = Yeni<Trigger>("Trigger");
 		tetik.gameObject.AddComponent<BoxCollider>();
 		tetik.anim = Yeni<Animator>("Anim");
@@ -108,7 +108,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J34_BaslangicYerleri() {
+	public void BaslangicYerleri() {
 		Obje("UstKatKapisiYeri").transform.position = new Vector3(1, 0, 0);
 		Obje("BodrumKapisiYeri").transform.position = new Vector3(2, 0, 0);
 		Obje("DonusBaslangic").transform.position = new Vector3(3, 0, 0);
@@ -131,7 +131,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J35_KapilarTekTekAcilir() {
+	public void KapilarTekTekAcilir() {
 		RasgaleKapıManager yonetici = Yeni<RasgaleKapıManager>("Yonetici");
 		yonetici.DegisiklikZamanAralıgı = 3;
 		yonetici.Kapılar = new GameObject[8];
@@ -158,7 +158,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J36_RastgeleCikanlarFarkliNoktalaraKonur() {
+	public void RastgeleCikanlarFarkliNoktalaraKonur() {
 		RandomSpawn cikis = Yeni<RandomSpawn>("Spawn");
 		cikis.maxNumbers = cikis.Spawn = 3;
 		cikis.teleport = new Transform[3];
@@ -174,7 +174,7 @@ public class SahneTestleri : OyunTesti {
 		Assert.Equal(new HashSet<float> { 0, 1, 2 }, yerler);
 	}
 	[Fact]
-	public void J37_ZamanliEtkiler() {
+	public void ZamanliEtkiler() {
 		SeyirenIsik isik = Yeni<SeyirenIsik>("Isik");
 		isik.myLight = Obje("Lamba");
 		ZamanAyarlamaScript anim = Yeni<ZamanAyarlamaScript>("ZamanAnim"), obje = Yeni<ZamanAyarlamaScript>("ZamanObje");
@@ -221,7 +221,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J38_AltyazilarVeYazilar() {
+	public void AltyazilarVeYazilar() {
 		GecikmeliAltyazi gecikmeli = Yeni<GecikmeliAltyazi>("Gecikmeli");
 		gecikmeli.gameObject.AddComponent<BoxCollider>();
 		gecikmeli.TriggerNote = "Run_Note";
@@ -245,7 +245,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J39_NotOkunurKapanirVeTekrarAcilir() {
+	public void NotOkunurKapanirVeTekrarAcilir() {
 		NoteOpen not = Yeni<NoteOpen>("Not");
 		Texture doku = new Texture();
 		not.gameObject.AddComponent<Renderer>().material.mainTexture = doku;
@@ -272,7 +272,7 @@ public class SahneTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J40_DuvarYazilariDileGoreAcilir() {
+	public void DuvarYazilariDileGoreAcilir() {
 		foreach (string dil in new[] { "TR", "ZH", "XX" }) {
 			Host.Reset();
 			Language.SwitchLanguage(dil);

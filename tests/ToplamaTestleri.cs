@@ -28,7 +28,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J11_TiklamaTipIndexinSectigiNesneyiToplar() {
+	public void TiklamaTipIndexinSectigiNesneyiToplar() {
 		Type[] tipler = { typeof(ToplanabilenNesneler), typeof(ToplanabilenNesnelerBabasız), typeof(Dream7BicakAlma), typeof(BolumKapisiAnahtari), typeof(CornerRotater), typeof(ElektirikKutulariAna), typeof(ElektirikKutusuYavru), typeof(ToplanaBilenNesnelerBabasizV2) };
 		for (int tip = 0; tip < tipler.Length; tip++) {
 			Host.Reset();
@@ -70,7 +70,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J12_DolaptakiNesneAcikkenSayilirVeSesindenSonraGider() {
+	public void DolaptakiNesneAcikkenSayilirVeSesindenSonraGider() {
 		KacısBolumleriKapı.BulunanObjeSayisi = 0;
 		ToplanabilenNesneler nesne = DolaptakiNesne(true);
 		nesne.TekilOutlineAcilacakMi = nesne.AdetliOutlineAcilacakMi = nesne.RigidBodyAktifMi = nesne.AltyaziVarMi = true;
@@ -93,7 +93,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J12_OutlineDallariVeKapaliDolap() {
+	public void OutlineDallariVeKapaliDolap() {
 		KacısBolumleriKapı.BulunanObjeSayisi = 0;
 		ToplanabilenNesneler tekil = DolaptakiNesne(true), adetli = DolaptakiNesne(true), cogul = DolaptakiNesne(false);
 		tekil.TekilOutlineAcilacakMi = adetli.AdetliOutlineAcilacakMi = cogul.CogulOutlineAcilacakMi = true;
@@ -116,7 +116,7 @@ public class ToplamaTestleri : OyunTesti {
 	[InlineData(typeof(ToplanabilenNesnelerBabasız), 1)]
 	[InlineData(typeof(ToplanabilenNesnelerBabasız), 0)]
 	[InlineData(typeof(ToplanaBilenNesnelerBabasizV2), 0)]
-	public void J13_BabasizNesneBirKezSayilirVeNotuAcar(Type tip, int notVarMi) {
+	public void BabasizNesneBirKezSayilirVeNotuAcar(Type tip, int notVarMi) {
 		KacisBolumleriItemGecme.BulunanObjeSayisi = 0;
 		NotlarKontrol notlar = Yeni<NotlarKontrol>("Notlar");
 		notlar.Notlar = new[] { Obje("Not0", null, false), Obje("Not1", null, false) };
@@ -142,7 +142,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J14_KapiAnahtariVeFabrikaBicaklari() {
+	public void KapiAnahtariVeFabrikaBicaklari() {
 		KacısBolumleriKapı.BulunanObjeSayisi = 0;
 		BolumKapisiAnahtari anahtar = Yeni<BolumKapisiAnahtari>("Anahtar");
 		Ses(anahtar);
@@ -185,7 +185,7 @@ public class ToplamaTestleri : OyunTesti {
 	[InlineData(12, "KabusCurrentLevel", 0, 4)]
 	[InlineData(25, "KacisCurrentLevel", 0, 4)]
 	[InlineData(10, "CurrentLevel", 0, 0)]
-	public void J15_CikisKapisiYeterinceBulununcaSahneyeGoreKaydeder(int sahne, string anahtar, int kayitli, int beklenen) {
+	public void CikisKapisiYeterinceBulununcaSahneyeGoreKaydeder(int sahne, string anahtar, int kayitli, int beklenen) {
 		Sahne(sahne);
 		PlayerPrefs.SetInt(anahtar, kayitli);
 		KacısBolumleriKapı kapi = Kapi(2);
@@ -209,7 +209,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J15_CikisKapisiGecikmeliVeEksikYollari() {
+	public void CikisKapisiGecikmeliVeEksikYollari() {
 		KacısBolumleriKapı kapi = Kapi(1);
 		kapi.GecikmeVarMi = true;
 		kapi.GecikmeSure = 3;
@@ -250,7 +250,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J16_ItemCikisiYeterinceBulununcaZamaniDurdururVeKaydeder() {
+	public void ItemCikisiYeterinceBulununcaZamaniDurdururVeKaydeder() {
 		Sahne(2);
 		KacisBolumleriItemGecme cikis = ItemCikisi(2);
 		KacisBolumleriItemGecme.BulunanObjeSayisiniArttir();
@@ -272,7 +272,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J16_ItemCikisiGecikmeliYol() {
+	public void ItemCikisiGecikmeliYol() {
 		Sahne(15);
 		KacisBolumleriItemGecme cikis = ItemCikisi(0);
 		cikis.GecikmeVarMi = true;
@@ -291,7 +291,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J17_TetikliObjeVeGecikmeliBolumGecisi() {
+	public void TetikliObjeVeGecikmeliBolumGecisi() {
 		KacısBolumleriKapı kapi = Kapi(1);
 		TetikliObjeler tetik = Yeni<TetikliObjeler>("Tetik");
 		tetik.gameObject.AddComponent<BoxCollider>();
@@ -312,7 +312,7 @@ public class ToplamaTestleri : OyunTesti {
 		Assert.True(kapi.SplashScreen.activeSelf);
 	}
 	[Fact]
-	public void J18_SalterlerHedefeKadarSayarSonraKaydeder() {
+	public void SalterlerHedefeKadarSayarSonraKaydeder() {
 		Sahne(22);
 		Yeni<Text>("ObjeToplamUI");
 		AdetliAltyaziTetik altyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
@@ -349,7 +349,7 @@ public class ToplamaTestleri : OyunTesti {
 	[Theory]
 	[InlineData(0, 7)]
 	[InlineData(9, 9)]
-	public void J19_SigortaKutulariTamSayidaBolumuBitirir(int kayitli, int beklenen) {
+	public void SigortaKutulariTamSayidaBolumuBitirir(int kayitli, int beklenen) {
 		PlayerPrefs.SetInt("KabusCurrentLevel", kayitli);
 		Yeni<Text>("ObjeToplamUI");
 		Toggle ayar = Yeni<Toggle>("SettingsButton");
@@ -380,7 +380,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J20_GerisayimBitinceMarthaGiderVeKaydedilir() {
+	public void GerisayimBitinceMarthaGiderVeKaydedilir() {
 		Sahne(5);
 		GerisayimBolumBitis sayac = Yeni<GerisayimBolumBitis>("Sayac");
 		sayac.GeriSayimText = Yeni<Text>("GeriSayim");
@@ -399,7 +399,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J21_BolumZamaniBitincePanelAcilirZamanDurur() {
+	public void BolumZamaniBitincePanelAcilirZamanDurur() {
 		Toggle ayar = Yeni<Toggle>("SettingsButton");
 		GameObject panel = Obje("Panel", Obje("BolumGecmeVeZamanPaneli"), false);
 		ZamanBolumYoneticisi zaman = Yeni<ZamanBolumYoneticisi>("Zaman"), sayacsiz = Yeni<ZamanBolumYoneticisi>("Sayacsiz");
@@ -422,7 +422,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J22_BicakAlinincaMarthaBicaklanir() {
+	public void BicakAlinincaMarthaBicaklanir() {
 		Yeni<Text>("ObjeToplamUI");
 		Dream7BicakAlma bicak = Yeni<Dream7BicakAlma>("Bicak");
 		Ses(bicak);
@@ -477,7 +477,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J23_KoseHerTiklamadaDoksanDereceDoner() {
+	public void KoseHerTiklamadaDoksanDereceDoner() {
 		CornerRotater kose = Yeni<CornerRotater>("Kose");
 		kose.RotateCorner();
 		Assert.True(kose.transform.rotation == Quaternion.Euler(0, 90, 0));
@@ -486,7 +486,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J24_AdetliOutlineSayisinaUlasincaAcilir() {
+	public void AdetliOutlineSayisinaUlasincaAcilir() {
 		AdetliOutlineEffect adetli = Yeni<AdetliOutlineEffect>("Adetli");
 		adetli.GerekliAdet = 2;
 		adetli.Outlinelar = new[] { Cizgi(), Cizgi() };
@@ -497,7 +497,7 @@ public class ToplamaTestleri : OyunTesti {
 	}
 
 	[Fact]
-	public void J25_AdetliAltyaziSayisinaUlasincaKapatilanaKadarGorunur() {
+	public void AdetliAltyaziSayisinaUlasincaKapatilanaKadarGorunur() {
 		AdetliAltyaziTetik altyazi = Yeni<AdetliAltyaziTetik>("Altyazi");
 		altyazi.GerekliAdet = 2;
 		altyazi.AltyaziMesajiString = "Run_Note";
