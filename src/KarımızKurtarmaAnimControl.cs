@@ -38,7 +38,7 @@ public class KarımızKurtarmaAnimControl : MonoBehaviour {
 			BaslangicCameraAnim.GetComponent<Animator> ().enabled = true;
 			Birkez = true;
 			// 9 seconds, so that with the next 0.5 second step the handover lands at 9.5 seconds.
-			StartCoroutine(MarthaDelay(9.5f - 0.5f));
+			StartCoroutine(MarthaDelay(9f));
 		}
 	}
 	IEnumerator MarthaDelay(float value){
@@ -69,7 +69,7 @@ public class KarımızKurtarmaAnimControl : MonoBehaviour {
 		StartCoroutine (BitisCanvasAc ());
 	}
 	IEnumerator BitisCanvasAc(){
-		yield return new WaitForSeconds (2.5f * 2);
+		yield return new WaitForSeconds (5f);
 		BitisCanvas.SetActive (true);
 	}
 	public void KontrolleriKapat()

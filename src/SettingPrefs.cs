@@ -123,7 +123,7 @@ public class SettingPrefs : MonoBehaviour {
 	public void SetHeart()
 	{
 		// Defaults to 1 heart when none is saved, and is shown like "3x".
-		int HeartValue = PlayerPrefs.GetInt ("TotalHeart", 1); ;
+		int HeartValue = PlayerPrefs.GetInt ("TotalHeart", 1);
 		TotalHeartText.text = HeartValue.ToString () + "x";
 	}
 

@@ -11,7 +11,7 @@ public class Text3D : MonoBehaviour
 	void Start()
 	{
 		// Requires a TextMesh on this object. The text is written back unchanged.
-		text = (this.GetComponent<TextMesh>().text).ToString();
+		text = this.GetComponent<TextMesh>().text;
 		transform.GetComponent<TextMesh>().text = text;
 	}
 }
